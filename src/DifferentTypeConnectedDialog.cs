@@ -26,7 +26,7 @@ namespace TordaTo
             {
                 // Linear and rotary actuators share the same texts; only the controller case also
                 // retitles the form.
-                case DifferentType.ActuatorLinear:
+                case DifferentType.Actuator:
                 case DifferentType.ActuatorRotary:
                     Label.Text = Resources.different_type_connected_actuator;
                     OKButton.Text = Resources.different_type_connected_change_the_model;

@@ -1048,7 +1048,7 @@ namespace TordaTo
         /// <param name="timeout_time">タイムアウトの処理時間</param>
         /// <param name="time_out_message_is_show">タイムアウトのメッセージを表示するかどうか</param>
         /// <param name="ok_response_only">"OK\r\n"の受け取りのみ判定するかどうか</param>
-        private async Task<bool> CommandQueAdd(string command, bool time_out_enabled, int timeout_time, bool time_out_message_is_show, bool ok_response_only)
+        private async Task<bool> CommandQueAdd(string command, bool time_out_enabled = true, int timeout_time = TimeoutShortTime, bool time_out_message_is_show = true, bool ok_response_only = true)
         {
             // The two flags choose one of four wait routines. Every branch enqueues the command
             // first, so the send loop can pick it up while the wait runs. The final return false

@@ -12,24 +12,6 @@ namespace TordaTo
     public partial class MainForm : Form
     {
 
-        private async void VersionToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            string version = "?VER";
-
-            // Runs the blocking queue call off the UI thread so the form stays responsive while it
-            // waits for the reply; the result is awaited back on the UI context.
-            if (await Task.Run(() =>
-                CommandQueAdd("@?VER",
-                true, TimeoutAlwaysSerialWaitTime, false, true)))
-            {
-                // Only the first received line is appended, so on success the text becomes "?VER"
-                // followed by the reply; on failure the bare "?VER" is shown.
-                version += ReceiveCommand[0];
-            }
-
-            MessageBoxResponse(version, Resources.version);
-        }
-
         /// <summary>
         /// Selects which status command is polled; the entries after BRK mark polling states rather
         /// than commands.
@@ -49,7 +31,7 @@ namespace TordaTo
         }
 
         // Display control functions
-        private void MessageBoxResponse(string text, string caption)
+        private void MessageBoxResponse(string text, string caption = "")
         {
             // Marshals the call onto the UI thread because it is also called from worker tasks;
             // calling MessageBox from another thread would not be owned by the form.
@@ -77,7 +59,7 @@ namespace TordaTo
         /// <summary>
         /// Not marshalled, so it should only be called from the UI thread.
         /// </summary>
-        private bool YesNoMessageBox(string text, string caption)
+        private bool YesNoMessageBox(string text, string caption = "")
         {
             if (MessageBox.Show(text, caption, System.Windows.Forms.MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
@@ -89,15 +71,7 @@ namespace TordaTo
             }
         }
 
-        private delegate void ClearTextCallback();
-
-        private delegate void SetTextCallback(string text);
-
-        private delegate DialogResult SetDialogShowDeledate(Form form);
-
         private delegate void SetMessageBoxDeledate(string text, string caption);
-
-        private delegate void SetNumericUpDownDelegate(decimal num);
 
     }
 }

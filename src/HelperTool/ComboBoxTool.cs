@@ -56,7 +56,7 @@ namespace HelperTool
     }
     public static class StringTool
     {
-        public static List<string> CommaSeparated(string str)
+        public static List<string> CommaSeparated(this string str)
         {
             if (str != null)
             {

@@ -660,6 +660,18 @@ namespace TordaTo.Properties {
             }
         }
         
+        internal static string no_problem_for_commnunication {
+            get {
+                return ResourceManager.GetString("no_problem_for_commnunication", resourceCulture);
+            }
+        }
+        
+        internal static string it_may_be_a_difference_of_ver_so_communication_may_not_be_able_to_be_done_normally {
+            get {
+                return ResourceManager.GetString("it_may_be_a_difference_of_ver_so_communication_may_not_be_able_to_be_done_normally", resourceCulture);
+            }
+        }
+        
         internal static string ns_slider {
             get {
                 return ResourceManager.GetString("ns_slider", resourceCulture);
