@@ -116,9 +116,12 @@ namespace TordaTo
 
             // Point and CC-Link controllers hold points, Pulse controllers zones.
             bool pulse = ControllerType == ControllerType.Pulse;
-            DataGridViewTabControl.TabPages.Clear();
-            DataGridViewTabControl.TabPages.Add(pulse ? ZoneTabPage : PointTabPage);
-            DataGridViewTabControl.TabPages.Add(ParameterTabPage);
+            DataGridViewTabControl.TabPages.Remove(pulse ? PointTabPage : ZoneTabPage);
+            if (!DataGridViewTabControl.TabPages.Contains(pulse ? ZoneTabPage : PointTabPage))
+            {
+                DataGridViewTabControl.TabPages.Insert(0, pulse ? ZoneTabPage : PointTabPage);
+            }
+            DataGridViewTabControl.SelectedIndex = 0;
             foreach (ToolStripItem item in new ToolStripItem[] { PointToolStripMenuItem, PointSendStripButton, PointReceiveStripButton, PointInitializeToolStripButton })
             {
                 item.Visible = !pulse;

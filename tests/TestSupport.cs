@@ -105,3 +105,78 @@ namespace TordaTo.Tests
         }
     }
 }
+
+namespace TordaTo.Tests
+{
+    /// <summary>
+    /// Plays the controller behind a main window whose port is not open: it runs the window's own
+    /// send timer handler for each queued command and, as the receive handler does with a reply
+    /// block, puts the reply lines into ReceiveCommand and releases the waits through SendCommand.
+    /// Polling queries get a plain answer; every other command goes to the test's reply function
+    /// (null: no answer).
+    /// </summary>
+    sealed class ControllerStub : IDisposable
+    {
+        readonly MainForm form;
+        readonly Func<string, string[]> reply;
+        readonly System.Threading.Thread thread;
+        volatile bool running = true;
+        public readonly List<string> Sent = new List<string>();
+        public string ActuatorNumberReply = "84";
+        public string ControllerTypeReply = "0";
+
+        public ControllerStub(MainForm form, Func<string, string[]> reply)
+        {
+            this.form = form;
+            this.reply = reply;
+            thread = new System.Threading.Thread(Run) { IsBackground = true };
+            thread.Start();
+        }
+
+        void Run()
+        {
+            while (running)
+            {
+                var queue = TestSupport.Get<Queue<SerialCommand>>(form, "SendCommandQue");
+                if (queue.Count > 0)
+                {
+                    TestSupport.Call(form, "OnSerialSendtimerEvent", null, null);
+                    string command = TestSupport.Get<string>(form, "SendBuffer");
+                    string[] lines = Polling(command) ?? reply(command);
+                    if (Polling(command) == null) lock (Sent) Sent.Add(command);
+                    if (lines != null)
+                    {
+                        TestSupport.Set(form, "ReceiveCommand", new List<string>(lines));
+                        TestSupport.Set(form, "SendCommand", command);
+                    }
+                }
+                System.Threading.Thread.Sleep(2);
+            }
+        }
+
+        string[] Polling(string command)
+        {
+            switch (command)
+            {
+                case "@?POS": return new[] { "1.25", "OK" };
+                case "@READ DIO": return new[] { "0000", "000000000", "OK" };
+                case "@?PRM 0": return new[] { ActuatorNumberReply, "OK" };
+                case "@?PRM 13": return new[] { ControllerTypeReply, "OK" };
+                case "@?SRVO": return new[] { "1", "OK" };
+                case "@?BRK": return new[] { "0", "OK" };
+            }
+            return null;
+        }
+
+        public List<string> SentCommands()
+        {
+            lock (Sent) return new List<string>(Sent);
+        }
+
+        public void Dispose()
+        {
+            running = false;
+            thread.Join();
+        }
+    }
+}
