@@ -1030,10 +1030,8 @@ namespace TordaTo
                         int k = 0;
                         // Parameter lines are matched by position: line i fills the next grid row
                         // only when that row's number is i, so the grid rows must be in ascending
-                        // order. With 64 lines and a larger ParameterDataQuantity, index 64 fails
-                        // and goes to the ArgumentOutOfRangeException catch if grid rows are still
-                        // left.
-                        for (int i = 0; i < ParameterDataQuantity; i++)
+                        // order. Only the lines the file has are read (64, or 76 for CC-Link).
+                        for (int i = 0; i < parameterValueList.Count; i++)
                         {
                             List<string> para = new List<string>();
                             para = parameterValueList[i].CommaSeparated();
