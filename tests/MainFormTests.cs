@@ -303,5 +303,121 @@ namespace TordaTo.Tests
             }
             Assert.Equal(new[] { true, false }, hasMorePages);
         }
+
+        [Fact]
+        public void DirectTeachingStartsAndSetsTheCurrentPositionIntoTheSelectedRow()
+        {
+            var form = Open(84, ControllerType.Point);
+            var points = Grid(form, "PointDataGridView");
+            using (var controller = new ControllerStub(form, command => command == "@?VER" ? new[] { "1.0.0", "OK" } : new[] { "OK" }))
+            using (var answerer = new DialogAnswerer("Yes", "OK", "Yes", "OK"))
+            {
+                Get<RadioButton>(form, "DirectTeachingRadioButton").Checked = true;
+                Call(form, "TeachingOrigin_Click", null, EventArgs.Empty);
+                Assert.True(PumpUntil(() => Get<Panel>(form, "TeachingPanel").Visible));
+                Assert.Equal(new[] { "@?VER", "@ORG", "@SRVO 0" }, controller.SentCommands());
+                Assert.Equal("1.25", Get<TextBox>(form, "NowPositionTextBox").Text);
+
+                points.CurrentCell = points.Rows[4].Cells[2];
+                Get<RadioButton>(form, "TargetPositionRadioButton").Checked = true;
+                Call(form, "TeachingSetButton_Click", null, EventArgs.Empty);
+                Assert.Equal("1.25", points.Rows[4].Cells[2].Value);
+                Assert.Equal(System.Drawing.Color.Red, points.Rows[4].Cells[2].Style.ForeColor);
+                Assert.False(Get<Panel>(form, "TeachingPanel").Visible);
+            }
+        }
+
+        [Fact]
+        public void TheVirtualOriginShiftAddsThePositionToTheShiftTheControllerHas()
+        {
+            var form = Open(84, ControllerType.Point);
+            Get<TextBox>(form, "NowPositionTextBox").Text = "12.34";
+            Get<RadioButton>(form, "OriginPointShiftRadioButton").Checked = true;
+            using (var controller = new ControllerStub(form, command => command == "@?PRM 35" ? new[] { "500", "OK" } : new[] { "OK" }))
+            using (var answerer = new DialogAnswerer("Yes", "OK"))
+            {
+                Call(form, "TeachingSetButton_Click", null, EventArgs.Empty);
+                Assert.True(PumpUntil(() => answerer.Seen.Count == 2));
+                Assert.Equal(new[] { "@?PRM 35", "@WRITE PRM", "PRM35=1734", "\u001A" }, controller.SentCommands());
+                Assert.Equal("1734", Grid(form, "ParameterDataGridView").Rows[35].Cells["Value"].Value);
+            }
+        }
+
+        [Fact]
+        public void SizeDetectionIsSwitchedOnAndTheSizeIsSent()
+        {
+            var form = Open(84, ControllerType.Point);
+            Get<NumericUpDown>(form, "MaximumPositionNumericUpDown").Value = 10.5m;
+            Get<NumericUpDown>(form, "MinimumPositionNumericUpDown").Value = 2m;
+            using (var controller = new ControllerStub(form, command => new[] { "OK" }))
+            using (var answerer = new DialogAnswerer("Yes", "OK", "Yes", "OK"))
+            {
+                Get<RadioButton>(form, "DetectionEnableRadioButton").Checked = true;
+                Call(form, "DetectionSetButton_Click", null, EventArgs.Empty);
+                Assert.True(PumpUntil(() => answerer.Seen.Count == 2));
+                Call(form, "SizeDetectionSendButton_Click", null, EventArgs.Empty);
+                Assert.True(PumpUntil(() => answerer.Seen.Count == 4));
+                Assert.Equal(new[] { "@WRITE PRM", "PRM33=1", "\u001A", "@WRITE PRM", "PRM31=1050", "PRM32=200", "\u001A" }, controller.SentCommands());
+                Assert.Equal("1050", Grid(form, "ParameterDataGridView").Rows[31].Cells["Value"].Value);
+            }
+        }
+
+        [Fact]
+        public void TheFreeCommandPageShowsWhatTheControllerSendsBack()
+        {
+            var form = Open(84, ControllerType.Point);
+            Set(form, "FreeCommandPageEnabled", true);
+            var tabs = Get<TabControl>(form, "MainTabControl");
+            tabs.SelectedTab = Get<TabPage>(form, "FreeCommandPage");
+            Assert.False(Get<bool>(form, "NowSelectTabPageIsMainPage"));
+            Call(form, "FreeCommandPointReceiveButton_Click", null, EventArgs.Empty);
+            Get<List<string>>(form, "ReceiveBuffer").AddRange(new[] { "P0=A,1.00,20", "OK" });
+            Call(form, "UpdateViewTimer_Tick", null, EventArgs.Empty);
+            Assert.Equal("@READ PNT\r\nP0=A,1.00,20\r\nOK\r\n", Get<TextBox>(form, "FreeCommandReceiveTextBox").Text);
+            // After the OK line, lines go to the terminal again.
+            Assert.True(Get<bool>(form, "FreeCommandPageSelectTextBoxIsFreeTransmission"));
+            Get<List<string>>(form, "ReceiveBuffer").Add("READY");
+            Call(form, "UpdateViewTimer_Tick", null, EventArgs.Empty);
+            Assert.EndsWith("READY\r\n", Get<TextBox>(form, "FreeCommandTextBox").Text);
+        }
+
+        [Fact]
+        public void TheTactTimeTabCalculatesForTheCurrentModel()
+        {
+            var form = Open(84, ControllerType.Point);
+            var calculator = Get<TabPage>(form, "TactTimeCalculationTabPage").Controls[0];
+            Get<TextBox>(calculator, "AImodeDistanceTextBox").Text = "50";
+            Get<TextBox>(calculator, "AImodeSpeedTextBox").Text = "100";
+            Get<TextBox>(calculator, "AImodeAccelerationTextBox").Text = "100";
+            Call(calculator, "AImodeCalculationButton_Click", null, EventArgs.Empty);
+            // 50 mm at 100 mm/s with the model's 3000 mm/s²: 33.3 ms more than the 500 ms cruise.
+            Assert.Equal("533.3", Get<TextBox>(calculator, "ResultTextBox").Text);
+        }
+
+        [Fact]
+        public void WithoutAPortTheVersionIsTheSoftwaresAlone()
+        {
+            var form = Open(84, ControllerType.Point);
+            form.SerialPortName = Resources.no_connected;
+            using (var answerer = new DialogAnswerer("OK"))
+            {
+                Call(form, "VersionToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Contains("Ver." + Application.ProductVersion, answerer.Seen.Single());
+            }
+        }
+
+        [Fact]
+        public void AnotherConnectedModelCanBeTaken()
+        {
+            var form = Open(84, ControllerType.Point);
+            using (var controller = new ControllerStub(form, command => new[] { "OK" }) { ActuatorNumberReply = "62" })
+            using (var answerer = new DialogAnswerer(Resources.different_type_connected_change_the_model))
+            {
+                Set(form, "g_current_always_command", Enum.Parse(Get<object>(form, "g_current_always_command").GetType(), "PPM0"));
+                Call(form, "AlwaysCommandAddEvent");
+                Assert.True(PumpUntil(() => form.ActuatorNumber == 62));
+                Assert.True(PumpUntil(() => Grid(form, "PointDataGridView").ColumnCount == DataGridViewColumnsCreation.new_PointRotary.Count));
+            }
+        }
     }
 }
