@@ -1621,9 +1621,9 @@ namespace TordaTo
             // 
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.Controls.Add(this.MainFormMenuStrip);
-            this.Controls.Add(this.MainFormToolStrip);
             this.Controls.Add(this.MainTabControl);
+            this.Controls.Add(this.MainFormToolStrip);
+            this.Controls.Add(this.MainFormMenuStrip);
             this.MainMenuStrip = this.MainFormMenuStrip;
             this.Name = "MainForm";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainForm_FormClosed);
