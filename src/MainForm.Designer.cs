@@ -142,9 +142,9 @@ namespace TordaTo
             this.IOmonitor5 = new System.Windows.Forms.Label();
             this.ControlGroupBox = new System.Windows.Forms.GroupBox();
             this.Button1 = new System.Windows.Forms.Button();
-            this.Button2 = new System.Windows.Forms.Button();
-            this.Button4 = new System.Windows.Forms.Button();
             this.Button5 = new System.Windows.Forms.Button();
+            this.Button4 = new System.Windows.Forms.Button();
+            this.Button2 = new System.Windows.Forms.Button();
             this.Button6 = new System.Windows.Forms.Button();
             this.LatestErrorLabel = new System.Windows.Forms.Label();
             this.LastestErrorTextBox = new System.Windows.Forms.TextBox();
@@ -1161,9 +1161,9 @@ namespace TordaTo
             // ControlGroupBox
             // 
             this.ControlGroupBox.Controls.Add(this.Button1);
-            this.ControlGroupBox.Controls.Add(this.Button2);
-            this.ControlGroupBox.Controls.Add(this.Button4);
             this.ControlGroupBox.Controls.Add(this.Button5);
+            this.ControlGroupBox.Controls.Add(this.Button4);
+            this.ControlGroupBox.Controls.Add(this.Button2);
             this.ControlGroupBox.Controls.Add(this.Button6);
             resources.ApplyResources(this.ControlGroupBox, "ControlGroupBox");
             this.ControlGroupBox.Name = "ControlGroupBox";
@@ -1174,11 +1174,11 @@ namespace TordaTo
             this.Button1.Name = "Button1";
             this.Button1.UseVisualStyleBackColor = true;
             // 
-            // Button2
+            // Button5
             // 
-            resources.ApplyResources(this.Button2, "Button2");
-            this.Button2.Name = "Button2";
-            this.Button2.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.Button5, "Button5");
+            this.Button5.Name = "Button5";
+            this.Button5.UseVisualStyleBackColor = true;
             // 
             // Button4
             // 
@@ -1186,11 +1186,11 @@ namespace TordaTo
             this.Button4.Name = "Button4";
             this.Button4.UseVisualStyleBackColor = true;
             // 
-            // Button5
+            // Button2
             // 
-            resources.ApplyResources(this.Button5, "Button5");
-            this.Button5.Name = "Button5";
-            this.Button5.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.Button2, "Button2");
+            this.Button2.Name = "Button2";
+            this.Button2.UseVisualStyleBackColor = true;
             // 
             // Button6
             // 
@@ -1806,9 +1806,9 @@ namespace TordaTo
         private System.Windows.Forms.Label IOmonitor5;
         private System.Windows.Forms.GroupBox ControlGroupBox;
         private System.Windows.Forms.Button Button1;
-        private System.Windows.Forms.Button Button2;
-        private System.Windows.Forms.Button Button4;
         private System.Windows.Forms.Button Button5;
+        private System.Windows.Forms.Button Button4;
+        private System.Windows.Forms.Button Button2;
         private System.Windows.Forms.Button Button6;
         private System.Windows.Forms.Label LatestErrorLabel;
         private System.Windows.Forms.TextBox LastestErrorTextBox;
