@@ -17,8 +17,8 @@ namespace TordaTo
 
         /// <summary>
         /// Per model: maximum position (PRM21), A/I/U mode speed (PRM16), O/C mode speed (PRM6),
-        /// acceleration or, for rotary models, the largest load inertia (PRM3), and the largest
-        /// gripping speed (PRM7).
+        /// acceleration (PRM3, which is also the largest load inertia of a rotary model), and the
+        /// largest gripping speed (PRM7).
         /// </summary>
         private static readonly Dictionary<int, int[]> ModelValues = new Dictionary<int, int[]>
         {
@@ -50,7 +50,6 @@ namespace TordaTo
         {
             int[] model = ModelValues.ContainsKey(actuatorNumber) ? ModelValues[actuatorNumber] : new int[5];
             bool rotary = actuatorType == ActuatorType.Rotary;
-            string linearUnit = rotary ? "deg" : "mm";
             string speedUnit = rotary ? "%" : "mm/s";
             string positionUnit = rotary ? "deg" : "0.01mm";
             int min = 0, max = 0, value = 0;
@@ -60,14 +59,14 @@ namespace TordaTo
                 case 0: min = max = value = actuatorNumber; break;
                 case 1: min = 1; max = rotary ? 100 : 50; value = rotary ? 30 : 10; unit = speedUnit; break;
                 case 2: case 8: min = 1; max = 10; value = 3; break;
-                case 3: min = rotary ? 0 : 100; max = model[3]; value = rotary ? 0 : model[3]; unit = rotary ? "kg·cm²" : "mm/s²"; break;
+                case 3: min = rotary ? 0 : 100; max = value = model[3]; unit = rotary ? "" : "mm/s²"; break;
                 case 4: min = 1; max = 100; value = 10; unit = rotary ? "0.01deg" : "0.01mm"; break;
                 case 5: case 9: case 10: case 22: case 33: case 43: max = 1; break;
                 case 6: min = 1; max = value = model[2]; unit = speedUnit; break;
                 case 7: min = 1; max = model[4]; value = model[4] / 2; unit = speedUnit; break;
                 case 13: max = 2; break;
                 case 16: min = 1; max = value = model[1]; unit = speedUnit; break;
-                case 21: max = value = model[0]; unit = rotary ? linearUnit : positionUnit; break;
+                case 21: max = value = model[0]; unit = positionUnit; break;
                 case 24: max = model[0]; value = model[0]; unit = positionUnit; break;
                 case 25: min = -model[0]; max = 0; unit = positionUnit; break;
                 case 26: case 36: min = 1; max = 1000; value = 50; unit = positionUnit; break;

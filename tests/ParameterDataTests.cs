@@ -25,11 +25,11 @@ namespace TordaTo.Tests
         }
 
         [Fact]
-        public void EveryLinearModelHasAPositiveAcceleration()
+        public void EveryModelHasAPositiveAcceleration()
         {
-            // The tact time formulas divide by it.
-            var linear = Actuator.new_HandNumber.Concat(Actuator.new_NSsliderNumber).Concat(Actuator.new_ThreeClawHandNumber);
-            Assert.All(linear, actuator => Assert.True(ActuatorDataRange.GetAcceleration(actuator.ActuatorNumber) > 0));
+            // The tact time formulas divide by it; on a Pulse controller the rotary models use them too.
+            var models = Actuator.new_HandNumber.Concat(Actuator.new_NSsliderNumber).Concat(Actuator.new_ThreeClawHandNumber).Concat(Actuator.new_RotaryNumber);
+            Assert.All(models, actuator => Assert.True(ActuatorDataRange.GetAcceleration(actuator.ActuatorNumber) > 0));
         }
 
         [Fact]
