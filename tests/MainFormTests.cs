@@ -419,5 +419,38 @@ namespace TordaTo.Tests
                 Assert.True(PumpUntil(() => Grid(form, "PointDataGridView").ColumnCount == DataGridViewColumnsCreation.new_PointRotary.Count));
             }
         }
+
+        [Fact]
+        public void ConnectingTakesTheModelAndTheControllerTypeOnlyWhenBothAreKnown()
+        {
+            var form = new MainForm(null);
+            forms.Add(form);
+            using (var controller = new ControllerStub(form, command => null) { ActuatorNumberReply = "62", ControllerTypeReply = "1" })
+            {
+                var connected = form.ControllerConnect();
+                Assert.True(PumpUntil(() => connected.IsCompleted));
+                Assert.True(connected.Result);
+                Assert.Equal(62, form.ActuatorNumber);
+                Assert.Equal(ControllerType.Pulse, form.ControllerType);
+                controller.ActuatorNumberReply = "7";
+                connected = form.ControllerConnect();
+                Assert.True(PumpUntil(() => connected.IsCompleted));
+                Assert.False(connected.Result);
+                Assert.Equal(62, form.ActuatorNumber);
+            }
+        }
+
+        [Fact]
+        public void ComSettingGoesBackToThePortForm()
+        {
+            var form = Open(84, ControllerType.Point);
+            using (var answerer = new DialogAnswerer("No"))
+            {
+                Call(form, "COMSettingToolStripMenuItem_Click", null, EventArgs.Empty);
+            }
+            Assert.True(form.OwnerSerialPortSelectForm.Visible);
+            Assert.False(form.Visible);
+            Assert.False(Get<System.Timers.Timer>(form, "AlwaysCommandAddTimer").Enabled);
+        }
     }
 }

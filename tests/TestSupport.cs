@@ -122,8 +122,8 @@ namespace TordaTo.Tests
         readonly System.Threading.Thread thread;
         volatile bool running = true;
         public readonly List<string> Sent = new List<string>();
-        public string ActuatorNumberReply = "84";
-        public string ControllerTypeReply = "0";
+        public volatile string ActuatorNumberReply = "84";
+        public volatile string ControllerTypeReply = "0";
 
         public ControllerStub(MainForm form, Func<string, string[]> reply)
         {
