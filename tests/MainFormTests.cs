@@ -452,5 +452,24 @@ namespace TordaTo.Tests
             Assert.False(form.Visible);
             Assert.False(Get<System.Timers.Timer>(form, "AlwaysCommandAddTimer").Enabled);
         }
+
+        [Fact]
+        public void AnotherModelFromTheToolBarKeepsTheEnteredValuesUnlessAskedToReplaceThem()
+        {
+            var form = Open(84, ControllerType.Point);
+            var parameters = Grid(form, "ParameterDataGridView");
+            parameters.Rows[21].Cells["Value"].Value = "1000";
+            using (var answerer = new DialogAnswerer("No", "Yes"))
+            {
+                Get<ToolStripComboBox>(form, "ActuatorComboBox").ComboBox.SelectedValue = 86;
+                Assert.Equal(86, form.ActuatorNumber);
+                Assert.Equal("1000", parameters.Rows[21].Cells["Value"].Value);
+                Assert.Equal(3600, parameters.Rows[21].Cells["InitializeValue"].Value);
+
+                Get<ToolStripComboBox>(form, "ActuatorComboBox").ComboBox.SelectedValue = 85;
+                Assert.Equal(2400, parameters.Rows[21].Cells["Value"].Value);
+                Assert.Equal(2, answerer.Seen.Count);
+            }
+        }
     }
 }
