@@ -471,5 +471,70 @@ namespace TordaTo.Tests
                 Assert.Equal(2, answerer.Seen.Count);
             }
         }
+
+        [Fact]
+        public void TheNsSliderModelChangeInitializesTheControllerForTheChosenSlider()
+        {
+            var form = Open(84, ControllerType.Point);
+            using (var controller = new ControllerStub(form, command => command == "@READ PRM" ? new[] { "PRM0=30", "OK" } : new[] { "OK" }))
+            using (var answerer = new DialogAnswerer("Yes", "OK", "OK"))
+            {
+                Call(form, "NSsliderModelChangeToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.True(PumpUntil(() => answerer.Seen.Count == 3));
+                Assert.Equal(new[] { "@INIT PRM 30", "@READ PRM" }, controller.SentCommands());
+                Assert.Equal(30, form.ActuatorNumber);
+                Assert.Equal(ActuatorType.NSslider, form.ActuatorType);
+            }
+        }
+
+        [Fact]
+        public void TheRangeLabelShowsWhatTheCellTakes()
+        {
+            var form = Open(62, ControllerType.Point);
+            var points = Grid(form, "PointDataGridView");
+            var range = Get<Label>(form, "InputRangeLabel");
+            points.Rows[0].Cells[1].Value = "A";
+            // A rotary's position range is parameter 21 of the table.
+            Grid(form, "ParameterDataGridView").Rows[21].Cells["Value"].Value = 180;
+            Call(form, "PointDataGridView_CellEnter", points, new DataGridViewCellEventArgs(2, 0));
+            Assert.Equal("-180.00~180.00[deg]", range.Text);
+            Call(form, "PointDataGridView_CellEnter", points, new DataGridViewCellEventArgs(3, 0));
+            Assert.Equal("1~" + ActuatorDataRange.GetAIUmodeSpeed(62) + "[%]", range.Text);
+            points.Rows[0].Cells[1].Value = null;
+            Call(form, "PointDataGridView_CellEnter", points, new DataGridViewCellEventArgs(3, 0));
+            Assert.Equal("", range.Text);
+        }
+
+        [Fact]
+        public void OneParameterIsSentButNeverTheModelNumber()
+        {
+            var form = Open(84, ControllerType.Point);
+            Get<TabControl>(form, "DataGridViewTabControl").SelectedTab = Get<TabPage>(form, "ParameterTabPage");
+            var number = Get<Label>(form, "SelectDataNumberLabel");
+            using (var controller = new ControllerStub(form, command => new[] { "OK" }))
+            using (var answerer = new DialogAnswerer("OK", "Yes", "OK"))
+            {
+                number.Text = "0";
+                Call(form, "IndividualSendButton_Click", null, EventArgs.Empty);
+                Assert.EndsWith(Resources.prm0_cannot_be_sent, answerer.Seen[0]);
+                number.Text = "7";
+                Call(form, "IndividualSendButton_Click", null, EventArgs.Empty);
+                Assert.True(PumpUntil(() => answerer.Seen.Count == 3));
+                Assert.Equal(new[] { "@WRITE PRM", "PRM7=15", "\u001A" }, controller.SentCommands());
+            }
+        }
+
+        [Fact]
+        public void TheErrorHistoryIsShownLineByLine()
+        {
+            var form = Open(84, ControllerType.Point);
+            using (var controller = new ControllerStub(form, command => command == "@READ ERR" ? new[] { "E1 12", "E2 3", "OK" } : new[] { "OK" }))
+            using (var answerer = new DialogAnswerer("Yes", "OK"))
+            {
+                Call(form, "ReceiveErrorHistoryToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.True(PumpUntil(() => answerer.Seen.Count == 2));
+                Assert.Equal("E1 12\r\nE2 3\r\nOK\r\n", Get<TextBox>(form, "ErrorHistoryTextBox").Text);
+            }
+        }
     }
 }
