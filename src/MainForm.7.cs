@@ -95,11 +95,16 @@ namespace TordaTo
                 ActuatorNumber = actuatorNumber;
                 actuatorIsRead = true;
             }
-            if (await CommandQueAdd("@?PRM 13", true, TimeoutShortTime, false, true)
-                && int.TryParse(ReceiveCommand[0], out int controllerType) && Enum.IsDefined(typeof(ControllerType), controllerType))
+            if (await CommandQueAdd("@?PRM 13", true, TimeoutShortTime, false, true) && int.TryParse(ReceiveCommand[0], out int controllerType))
             {
-                ControllerType = Controller.ControllerTypeEnumConverter(controllerType);
-                controllerIsRead = true;
+                try
+                {
+                    ControllerType = Controller.ControllerTypeEnumConverter(controllerType);
+                    controllerIsRead = true;
+                }
+                catch (ArgumentOutOfRangeException)
+                {
+                }
             }
             return actuatorIsRead && controllerIsRead;
         }
