@@ -121,10 +121,11 @@ namespace TordaTo
 
             // Point and CC-Link controllers hold points, Pulse controllers zones.
             bool pulse = ControllerType == ControllerType.Pulse;
+            TabPage dataTabPage = pulse ? ZoneTabPage : PointTabPage;
             DataGridViewTabControl.TabPages.Remove(pulse ? PointTabPage : ZoneTabPage);
-            if (!DataGridViewTabControl.TabPages.Contains(pulse ? ZoneTabPage : PointTabPage))
+            if (!DataGridViewTabControl.TabPages.Contains(dataTabPage))
             {
-                DataGridViewTabControl.TabPages.Insert(0, pulse ? ZoneTabPage : PointTabPage);
+                DataGridViewTabControl.TabPages.Insert(0, dataTabPage);
             }
             DataGridViewTabControl.SelectedIndex = 0;
             foreach (ToolStripItem item in new ToolStripItem[] { PointToolStripMenuItem, PointSendStripButton, PointReceiveStripButton, PointInitializeToolStripButton })
