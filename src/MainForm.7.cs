@@ -127,6 +127,8 @@ namespace TordaTo
             {
                 DataGridViewTabControl.TabPages.Insert(0, dataTabPage);
             }
+            // Through the parameter page, so that the tab handler runs and the data page shows.
+            DataGridViewTabControl.SelectedIndex = 1;
             DataGridViewTabControl.SelectedIndex = 0;
             foreach (ToolStripItem item in new ToolStripItem[] { PointToolStripMenuItem, PointSendStripButton, PointReceiveStripButton, PointInitializeToolStripButton })
             {

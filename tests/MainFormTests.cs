@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using TordaTo.Properties;
 using Xunit;
@@ -72,6 +73,7 @@ namespace TordaTo.Tests
             Assert.Equal(4, Grid(form, "ZoneDataGridView").RowCount);
             var tabs = Get<TabControl>(form, "DataGridViewTabControl").TabPages.Cast<TabPage>().Select(p => p.Name);
             Assert.Equal(new[] { "ZoneTabPage", "ParameterTabPage" }, tabs);
+            Assert.Equal(Get<TabPage>(form, "ZoneTabPage").Text, Get<Label>(form, "SelectDataLabel").Text);
             Assert.False(Grid(form, "ParameterDataGridView").Rows[7].Visible);
             Assert.IsType<TactTimeCalculationPulseHand>(Get<TabPage>(form, "TactTimeCalculationTabPage").Controls[0]);
         }
@@ -402,7 +404,9 @@ namespace TordaTo.Tests
             using (var answerer = new DialogAnswerer("OK"))
             {
                 Call(form, "VersionToolStripMenuItem_Click", null, EventArgs.Empty);
-                Assert.Contains("Ver." + Application.ProductVersion, answerer.Seen.Single());
+                var version = typeof(MainForm).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion;
+                Assert.Contains("Ver." + version + "\r\n", answerer.Seen.Single());
+                Assert.DoesNotContain("+", answerer.Seen.Single());
             }
         }
 
