@@ -58,12 +58,13 @@ namespace TordaTo
 
             if (dialogResult == DialogResult.OK)
             {
+                StreamWriter writerFile = null;
                 try
                 {
                     // Encoding.Default is the system ANSI code page, so the file opens directly in
                     // spreadsheet tools on the same locale. Passing false overwrites any existing
                     // file.
-                    StreamWriter writerFile = new StreamWriter(SaveFileDialog.FileName, false, Encoding.Default);
+                    writerFile = new StreamWriter(SaveFileDialog.FileName, false, Encoding.Default);
                     // Header line: name, 7 empty fields, the timestamp, then 1 trailing empty
                     // field, giving 10 fields.
                     string actuatorName = Actuator.GetActuatorName(ActuatorNumber);
@@ -193,6 +194,10 @@ namespace TordaTo
                     // An IOException usually means the target file is held open by another
                     // program, for example a spreadsheet.
                     MessageBoxResponse(Resources.a_file_may_be_open, Resources.open);
+                }
+                finally
+                {
+                    writerFile?.Close();
                 }
             }
 
@@ -413,6 +418,7 @@ namespace TordaTo
                 // PageNumber should only ever be 0 or 1; any other value ends the job.
                 e.HasMorePages = false;
             }
+            font.Dispose();
         }
 
         // 閉じるボタンが押された時に発生するイベント

@@ -1271,8 +1271,7 @@ namespace TordaTo
                             if (this.SendCommandQue.Count <= 1
                             )
                             {
-                                // SendCommandQue is read without a lock or a timeout, so this
-                                // spins until the queue drains.
+                                // There is no timeout, so this spins until the queue drains.
                                 return;
                             }
                         }

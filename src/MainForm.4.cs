@@ -804,7 +804,7 @@ namespace TordaTo
                 // The queue is cleared only if polling was running, so pending poll commands are
                 // not sent after a one-off command starts.
                 AlwaysCommandAddTimer.Stop();
-                SendCommandQue.Clear();
+                while (SendCommandQue.TryDequeue(out _)) { }
             }
 
             //コントローラ以外の画面を有効/無効

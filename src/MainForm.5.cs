@@ -134,8 +134,7 @@ namespace TordaTo
             {
                 // At most one command per tick, so queued commands go out spaced by the timer
                 // interval.
-                if (SendCommandQue.Count > 0) {
-                    SerialCommand serialCommand = SendCommandQue.Dequeue();
+                if (SendCommandQue.TryDequeue(out SerialCommand serialCommand)) {
                     // SendBuffer is set before the write so the reply that follows is tied to this
                     // command.
                     SendBuffer = serialCommand.Command;
@@ -174,42 +173,52 @@ namespace TordaTo
             try
             {
                 // ReadLine waits for a full line, so a partial line left in the port buffer holds
-                // this handler until the line completes or the read times out.
+                // this handler until the line completes or the read times out; on a timeout the
+                // partial line stays in the port for the next event.
                 for (int Count = 0; MainSerialPort.BytesToRead > 0; Count++)
                 {
-                    ReceiveBuffer.Add(MainSerialPort.ReadLine());
-
-                    // On the free command page lines stay in ReceiveBuffer; UpdateViewTimer_Tick
-                    // prints and clears them.
-                    if (NowSelectTabPageIsMainPage)
+                    string line = MainSerialPort.ReadLine();
+                    // The view timer prints and clears the buffer on the UI thread.
+                    lock (ReceiveBuffer)
                     {
-                        // A reply block ends on an OK or Ready line, or on the first line after an
-                        // error line, so an error block is two lines: the error, then one more.
-                        if (CommandDefine.CheckOKResponse(ReceiveBuffer.Last()) || NGReceiveFlag || CommandDefine.CheckReadyResponse(ReceiveBuffer.Last()))
+                        ReceiveBuffer.Add(line);
+
+                        // On the free command page lines stay in ReceiveBuffer; UpdateViewTimer_Tick
+                        // prints and clears them.
+                        if (NowSelectTabPageIsMainPage)
                         {
-                            ReceiveCommand = new List<string>(ReceiveBuffer);
-                            ReceiveBuffer.Clear();
-                            // Copying SendBuffer into SendCommand releases the wait loops that
-                            // compare SendCommand with their command, so ReceiveCommand is set
-                            // first for them to read.
-                            SendCommand = SendBuffer;
-                            ViewCommandQue.Enqueue(ReceiveCommand);
-                            NGReceiveFlag = false;
-                            // Blocks that do not end in a Ready line get an empty list after them,
-                            // which the view prints as a blank line.
-                            if (!CommandDefine.CheckReadyResponse(ReceiveCommand.Last()))
+                            // A reply block ends on an OK or Ready line, or on the first line after an
+                            // error line, so an error block is two lines: the error, then one more.
+                            if (CommandDefine.CheckOKResponse(ReceiveBuffer.Last()) || NGReceiveFlag || CommandDefine.CheckReadyResponse(ReceiveBuffer.Last()))
                             {
-                                ViewCommandQue.Enqueue(new List<string>());
+                                ReceiveCommand = new List<string>(ReceiveBuffer);
+                                ReceiveBuffer.Clear();
+                                // Copying SendBuffer into SendCommand releases the wait loops that
+                                // compare SendCommand with their command, so ReceiveCommand is set
+                                // first for them to read.
+                                SendCommand = SendBuffer;
+                                ViewCommandQue.Enqueue(ReceiveCommand);
+                                NGReceiveFlag = false;
+                                // Blocks that do not end in a Ready line get an empty list after them,
+                                // which the view prints as a blank line.
+                                if (!CommandDefine.CheckReadyResponse(ReceiveCommand.Last()))
+                                {
+                                    ViewCommandQue.Enqueue(new List<string>());
+                                }
                             }
-                        }
-                        else if (CommandDefine.CheckErrorResponse(ReceiveBuffer.Last()))
-                        {
-                            NGReceiveFlag = true;
+                            else if (CommandDefine.CheckErrorResponse(ReceiveBuffer.Last()))
+                            {
+                                NGReceiveFlag = true;
+                            }
                         }
                     }
                 }
             }
             catch (System.IO.IOException)
+            {
+
+            }
+            catch (System.TimeoutException)
             {
 
             }
@@ -223,9 +232,8 @@ namespace TordaTo
         {
             if (NowSelectTabPageIsMainPage)
             {
-                while (ViewCommandQue.Count() > 0)
+                while (ViewCommandQue.TryDequeue(out List<string> command))
                 {
-                    List<string> command = ViewCommandQue.Dequeue();
 
                     if (command.Count() > 0)
                     {
@@ -257,29 +265,34 @@ namespace TordaTo
             }
             else
             {
-                // In receive mode lines go to the receive box until an OK line, which switches
-                // back to the terminal view.
-                if (FreeCommandPageSelectTextBoxIsFreeTransmission)
+                // The serial thread adds lines meanwhile, so they are printed and cleared under
+                // its lock.
+                lock (ReceiveBuffer)
                 {
-                    //送信
-                    for (int Count = 0; Count < ReceiveBuffer.Count(); Count++)
+                    // In receive mode lines go to the receive box until an OK line, which switches
+                    // back to the terminal view.
+                    if (FreeCommandPageSelectTextBoxIsFreeTransmission)
                     {
-                        FreeCommandTextBoxView(ReceiveBuffer[Count] + "\r\n");
-                    }
-                }
-                else
-                {
-                    //受信
-                    for (int Count = 0;Count < ReceiveBuffer.Count(); Count++)
-                    {
-                        FreeCommandReceiveTextBoxView(ReceiveBuffer[Count] + "\r\n");
-                        if (CommandDefine.CheckOKResponse(ReceiveBuffer[Count]))
+                        //送信
+                        for (int Count = 0; Count < ReceiveBuffer.Count(); Count++)
                         {
-                            FreeCommandPageSelectTextBoxIsFreeTransmission = true;
+                            FreeCommandTextBoxView(ReceiveBuffer[Count] + "\r\n");
                         }
                     }
+                    else
+                    {
+                        //受信
+                        for (int Count = 0;Count < ReceiveBuffer.Count(); Count++)
+                        {
+                            FreeCommandReceiveTextBoxView(ReceiveBuffer[Count] + "\r\n");
+                            if (CommandDefine.CheckOKResponse(ReceiveBuffer[Count]))
+                            {
+                                FreeCommandPageSelectTextBoxIsFreeTransmission = true;
+                            }
+                        }
+                    }
+                    ReceiveBuffer.Clear();
                 }
-                ReceiveBuffer.Clear();
             }
         }
 

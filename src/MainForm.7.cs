@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
@@ -25,8 +26,9 @@ namespace TordaTo
 
         // The send timer moves a command from SendCommandQue to SendBuffer as it writes it; the
         // receive handler copies it to SendCommand once the reply block is in ReceiveCommand.
-        private Queue<SerialCommand> SendCommandQue = new Queue<SerialCommand>();
-        private Queue<List<string>> ViewCommandQue = new Queue<List<string>>();
+        // The queues are filled and emptied on different threads.
+        private ConcurrentQueue<SerialCommand> SendCommandQue = new ConcurrentQueue<SerialCommand>();
+        private ConcurrentQueue<List<string>> ViewCommandQue = new ConcurrentQueue<List<string>>();
         private string SendCommand = "";
         private string SendBuffer = "";
         private List<string> ReceiveCommand = new List<string>();

@@ -164,7 +164,7 @@ namespace TordaTo
                                 {
                                     // The queue is cleared and polling is left stopped, so nothing
                                     // more is sent after Abort.
-                                    SendCommandQue.Clear();
+                                    while (SendCommandQue.TryDequeue(out _)) { }
                                     //前に保持していたアクチュエータに戻す
                                     ParameterInitialize(ActuatorNumber);
                                 }));
@@ -852,10 +852,11 @@ namespace TordaTo
             DialogResult result = OpenFileDialog.ShowDialog();
             if (result == DialogResult.OK)
             {
+                StreamReader fs = null;
                 try
                 {
                     //入力開始
-                    StreamReader fs = new StreamReader(OpenFileDialog.FileName, Encoding.Default);
+                    fs = new StreamReader(OpenFileDialog.FileName, Encoding.Default);
 
                     //最初にアクチュエータ番号を読み込む
                     string firstRow = fs.ReadLine();
@@ -1057,8 +1058,6 @@ namespace TordaTo
                         throw new ArgumentOutOfRangeException(Resources.cant_open_file);
                     }
 
-                    // Close is reached only on success; on any caught exception the reader stays
-                    // open.
                     fs.Close();
                 }
                 catch (ArgumentOutOfRangeException errRange)
@@ -1082,6 +1081,11 @@ namespace TordaTo
                 catch (System.IO.IOException)
                 {
                     MessageBoxResponse(Resources.a_file_may_be_open, Resources.open);
+                }
+                finally
+                {
+                    // Also closed when the file is refused, so that it is not left locked.
+                    fs?.Close();
                 }
 
             }

@@ -64,8 +64,9 @@ namespace TordaTo
             String[] ports = SerialPort.GetPortNames();
             // 現在使われているポートへの接続情報を保管するインスタンス
             ManagementClass usingComPorts = new ManagementClass("Win32_SerialPort");
+            ManagementObjectCollection instances = usingComPorts.GetInstances();
             // ポートの情報を表示用リストに格納
-            foreach (ManagementObject st in usingComPorts.GetInstances())
+            foreach (ManagementObject st in instances)
             {
                 // ポートIDを取得
                 String strSerial = (String)st.GetPropertyValue("DeviceID");
@@ -83,10 +84,13 @@ namespace TordaTo
                     }
                 }
             }
+            instances.Dispose();
+            usingComPorts.Dispose();
             // その他の情報を取得するインスタンス
             usingComPorts = new ManagementClass("Win32_PnPEntity");
+            instances = usingComPorts.GetInstances();
             // その他の情報を格納
-            foreach (ManagementObject c in usingComPorts.GetInstances())
+            foreach (ManagementObject c in instances)
             {
                 String Name = (String)c.GetPropertyValue("Caption");
                 String Caption = (String)c.GetPropertyValue("Name");
@@ -124,6 +128,8 @@ namespace TordaTo
                     }
                 }
             }
+            instances.Dispose();
+            usingComPorts.Dispose();
             // ポート番号で昇順ソート
             serialCaption.Sort((SerialPortCollection a, SerialPortCollection b) => a.PortNumber - b.PortNumber);
             // 候補の最後に「使用せず」を追加

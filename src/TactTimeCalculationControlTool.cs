@@ -84,7 +84,7 @@ namespace TordaTo
                         }
                         break;
                     case "SpeedRatio":
-                        if (Intbuf > 100 || Intbuf < 0)
+                        if (Intbuf > 100 || Intbuf < 1)
                         {
                             errorMsg = "100";
                         }
@@ -249,8 +249,9 @@ namespace TordaTo
                             Distance1 = (DistanceBuf + Dbuf) / 2;
                             TimeBuf1 = (float)System.Math.Sqrt(Distance1 * 2 * Acceleration);
                             AccelerationTime = 2 * Distance1 / TimeBuf1 * 1000;
-                            // If the peak never exceeds the gripping speed, there is no
-                            // deceleration phase.
+                            // If the peak never exceeds the gripping speed, the gripping speed is
+                            // not reached either: it accelerates over the whole distance, with no
+                            // deceleration phase, and the peak is √(2a·d).
                             if (TimeBuf1 > grippingSpeed)
                             {
                                 Distance2 = (TimeBuf1 * TimeBuf1 - grippingSpeed * grippingSpeed) / (2 * Acceleration);
@@ -258,6 +259,9 @@ namespace TordaTo
                             }
                             else
                             {
+                                Distance1 = DistanceBuf;
+                                TimeBuf1 = (float)System.Math.Sqrt(Distance1 * 2 * Acceleration);
+                                AccelerationTime = 2 * Distance1 / TimeBuf1 * 1000;
                                 Distance2 = 0;
                                 DecelerationTime = 0;
                             }

@@ -1962,8 +1962,9 @@ namespace TordaTo
 			// returns false. Rows step by 0.01 of position, row 0 holds 0 in every column, and the
 			// cap limits which rows of a column are read.
 			var actuator_number_index = new int[] { 400, 700, 1100, 1600 };
-			// The (int) casts below truncate toward zero, so digits past the hundredths are
-			// dropped: 1.237 becomes 123.
+			// Rounding to three places below takes away the float error, so 1.15, held as
+			// 1.1499999, still gives 115. The (int) casts then truncate toward zero, so digits past
+			// the hundredths are dropped: 1.237 becomes 123.
 			var index = actuator_number - 41;
 			if (0 <= index && index < actuator_number_index.Length)
 			{
@@ -1976,8 +1977,8 @@ namespace TordaTo
 				if (startPosition >= 0 && endPosition >= 0)
 				{
 					// 起動時プラス値
-					start = actuator_number_index[index] - (int)(startPosition * 100.0) - 50;
-					end = actuator_number_index[index] - (int)(endPosition * 100.0) - 50;
+					start = actuator_number_index[index] - (int)Math.Round(startPosition * 100.0, 3) - 50;
+					end = actuator_number_index[index] - (int)Math.Round(endPosition * 100.0, 3) - 50;
 					// Hundredths are never negative here, so start and end stay below the cap; the
 					// real limit is the lower bound of 0.
 					if ((0 <= start && start < actuator_number_index[index]) &&
@@ -1993,13 +1994,13 @@ namespace TordaTo
 				else if (startPosition <= 0 && endPosition <= 0)
 				{
 					// 起動時マイナス値
-					start = (int)(-startPosition * 100.0) + 50;
+					start = (int)Math.Round(-startPosition * 100.0, 3) + 50;
 					// At least one position is negative here, and the mapping ascends: row =
 					// hundredths of the magnitude + 50. With cap 400, -1.00 maps to row 150 and
 					// -2.00 to row 250, the same row as +1.00 in the other branch. Zero maps to
 					// row 50 here but to cap - 50 in the other branch, depending on its partner's
 					// sign.
-					end = (int)(-endPosition * 100.0) + 50;
+					end = (int)Math.Round(-endPosition * 100.0, 3) + 50;
 					// Only the upper bound can fail here, because rows start at 50. The magnitude
 					// must keep hundredths + 50 below the cap, so cap 400 accepts down to -3.49,
 					// and -3.50 gives row 400 and fails.

@@ -285,6 +285,8 @@ namespace TordaTo.Tests
                 Call(form, "OpenToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.EndsWith(Resources.the_data_is_a_point_type, answerer.Seen.Last());
             }
+            // The refused file is not left open.
+            new System.IO.FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None).Dispose();
         }
 
         [Fact]
@@ -394,6 +396,16 @@ namespace TordaTo.Tests
             Call(calculator, "AImodeCalculationButton_Click", null, EventArgs.Empty);
             // 50 mm at 100 mm/s with the model's 3000 mm/s²: 33.3 ms more than the 500 ms cruise.
             Assert.Equal("533.3", Get<TextBox>(calculator, "ResultTextBox").Text);
+
+            // 0.1 mm before a 2 mm grip at 30 mm/s is too short to reach 30 mm/s: it accelerates
+            // over the whole 0.1 mm (8.2 ms), then grips for 66.7 ms.
+            Get<TextBox>(calculator, "UmodeMovingDistanceTextBox").Text = "2.1";
+            Get<TextBox>(calculator, "UmodeMovingSpeedTextBox").Text = "100";
+            Get<TextBox>(calculator, "UmodeAccelerationTextBox").Text = "100";
+            Get<TextBox>(calculator, "UmodeGrippingDistanceTextBox").Text = "2";
+            Get<TextBox>(calculator, "UmodeGrippingSpeedTextBox").Text = "30";
+            Call(calculator, "UmodeCalculationButton_Click", null, EventArgs.Empty);
+            Assert.Equal("74.8", Get<TextBox>(calculator, "ResultTextBox").Text);
         }
 
         [Fact]

@@ -39,6 +39,7 @@ namespace HelperTool
                     maxWidth = (int)Math.Max(maxWidth, g.MeasureString(text, comboBox.Font).Width);
                 }
             }
+            g.Dispose();
 
             // 余白として 10 足しておく
             maxWidth += 10;

@@ -1,13 +1,14 @@
 // Stand-in for the WMI part of System.Management, which Mono does not implement. It answers
 // from this machine's own serial ports (SerialPort.GetPortNames): Win32_SerialPort gives
 // DeviceID and Caption, Win32_PnPEntity gives Caption and Name, each the port's name. Other
-// classes have no instances. Only the members the program calls are here.
+// classes have no instances. Only the members the program calls are here; Dispose has no
+// handle to release.
 using System.Collections.Generic;
 using System.IO.Ports;
 
 namespace System.Management
 {
-    public class ManagementClass
+    public class ManagementClass : IDisposable
     {
         private readonly string className;
 
@@ -39,9 +40,13 @@ namespace System.Management
             }
             return new ManagementObjectCollection(instances);
         }
+
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectCollection : IEnumerable<ManagementObject>
+    public class ManagementObjectCollection : IEnumerable<ManagementObject>, IDisposable
     {
         private readonly List<ManagementObject> items;
 
@@ -58,6 +63,10 @@ namespace System.Management
         Collections.IEnumerator Collections.IEnumerable.GetEnumerator()
         {
             return GetEnumerator();
+        }
+
+        public void Dispose()
+        {
         }
     }
 
