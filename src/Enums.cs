@@ -1,11 +1,3 @@
-using System.Drawing;
-using System.Windows.Forms;
-using System.IO.Ports;
-using System.Data.OleDb;
-using System.Management;
-using System.Drawing.Drawing2D;
-using TordaTo.Properties;
-
 namespace TordaTo
 {
     /// <summary>

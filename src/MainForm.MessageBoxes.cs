@@ -1,10 +1,4 @@
 using TordaTo.Properties;
-using System;
-using System.Collections.Concurrent;
-using System.IO.Ports;
-using System.Management;
-using System.Net.NetworkInformation;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace TordaTo

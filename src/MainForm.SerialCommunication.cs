@@ -7,7 +7,6 @@ using System.Diagnostics;
 using System.Timers;
 using System.Threading;
 using System.Threading.Tasks;
-using System.IO;
 
 namespace TordaTo
 {

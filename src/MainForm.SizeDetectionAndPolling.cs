@@ -1,8 +1,6 @@
 using System;
 using System.Diagnostics;
-using System.Drawing;
 using System.Linq;
-using System.Management;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Timers;

@@ -1,12 +1,10 @@
 using HelperTool;
 using System;
 using System.Collections.Generic;
-using System.IO.Ports;
 using System.Text;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
-using System.Timers;
 using System.Windows.Forms;
 using System.Drawing;
 using TordaTo.Properties;

@@ -1,4 +1,3 @@
-using TordaTo.Properties;
 using System;
 using System.Windows.Forms;
 
