@@ -31,14 +31,14 @@ namespace TordaTo
         /// <summary>
         /// Zero-based column index. Each list numbers its entries in order from 0.
         /// </summary>
-        public int Colmns;
+        public int ColumnIndex;
         public string ColumnsName;
         public string ColumnsHeaderText;
         public int Width;
 
-        public DataGridViewColumnsCreation(int colmns, string columnsName, string columnsHeaderText, int width)
+        public DataGridViewColumnsCreation(int columnIndex, string columnsName, string columnsHeaderText, int width)
         {
-            this.Colmns = colmns;
+            this.ColumnIndex = columnIndex;
             this.ColumnsName = columnsName;
             this.ColumnsHeaderText = columnsHeaderText;
             this.Width = width;

@@ -147,7 +147,7 @@ namespace TordaTo
             this.Button2 = new System.Windows.Forms.Button();
             this.Button6 = new System.Windows.Forms.Button();
             this.LatestErrorLabel = new System.Windows.Forms.Label();
-            this.LastestErrorTextBox = new System.Windows.Forms.TextBox();
+            this.LatestErrorTextBox = new System.Windows.Forms.TextBox();
             this.CommandLogLabel = new System.Windows.Forms.Label();
             this.CommandTextBox = new System.Windows.Forms.TextBox();
             this.ToolTabControl = new System.Windows.Forms.TabControl();
@@ -847,7 +847,7 @@ namespace TordaTo
             this.MainPage.Controls.Add(this.IOmonitorGroupBox);
             this.MainPage.Controls.Add(this.ControlGroupBox);
             this.MainPage.Controls.Add(this.LatestErrorLabel);
-            this.MainPage.Controls.Add(this.LastestErrorTextBox);
+            this.MainPage.Controls.Add(this.LatestErrorTextBox);
             this.MainPage.Controls.Add(this.CommandLogLabel);
             this.MainPage.Controls.Add(this.CommandTextBox);
             this.MainPage.Controls.Add(this.ToolTabControl);
@@ -1204,12 +1204,12 @@ namespace TordaTo
             this.LatestErrorLabel.Name = "LatestErrorLabel";
             this.LatestErrorLabel.AutoSize = true;
             // 
-            // LastestErrorTextBox
+            // LatestErrorTextBox
             // 
-            resources.ApplyResources(this.LastestErrorTextBox, "LastestErrorTextBox");
-            this.LastestErrorTextBox.Name = "LastestErrorTextBox";
-            this.LastestErrorTextBox.Multiline = true;
-            this.LastestErrorTextBox.ReadOnly = true;
+            resources.ApplyResources(this.LatestErrorTextBox, "LatestErrorTextBox");
+            this.LatestErrorTextBox.Name = "LatestErrorTextBox";
+            this.LatestErrorTextBox.Multiline = true;
+            this.LatestErrorTextBox.ReadOnly = true;
             // 
             // CommandLogLabel
             // 
@@ -1811,7 +1811,7 @@ namespace TordaTo
         private System.Windows.Forms.Button Button2;
         private System.Windows.Forms.Button Button6;
         private System.Windows.Forms.Label LatestErrorLabel;
-        private System.Windows.Forms.TextBox LastestErrorTextBox;
+        private System.Windows.Forms.TextBox LatestErrorTextBox;
         private System.Windows.Forms.Label CommandLogLabel;
         private System.Windows.Forms.TextBox CommandTextBox;
         private System.Windows.Forms.TabControl ToolTabControl;

@@ -473,7 +473,7 @@ namespace TordaTo
                                 }
 
                                 // データグリットビューのセルのデザイン初期化
-                                CellStyleDefalutDataGridView(index, PointDataGridView);
+                                CellStyleDefaultDataGridView(index, PointDataGridView);
                             }
                         }
 
@@ -577,7 +577,7 @@ namespace TordaTo
                     ViewPointData(point);
 
                     // 描写リストにある色を初期化
-                    CellStyleDefalutDataGridView(point.PointNumber, PointDataGridView);
+                    CellStyleDefaultDataGridView(point.PointNumber, PointDataGridView);
 
                 }
                 catch (System.ArgumentOutOfRangeException)
@@ -647,7 +647,7 @@ namespace TordaTo
         /// Setting Style to null drops the per-cell style, so the cells fall back to the grid
         /// default and lose any red marking.
         /// </summary>
-        private void CellStyleDefalutDataGridView(int line, DataGridView dataGridView)
+        private void CellStyleDefaultDataGridView(int line, DataGridView dataGridView)
         {
             // 色が赤くなっている箇所を黒に変える
             for (int i = 0; i < dataGridView.ColumnCount; i++)
@@ -726,7 +726,7 @@ namespace TordaTo
                                 }
 
                                 // データグリットビューのセルのデザイン初期化
-                                CellStyleDefalutDataGridView(index, ZoneDataGridView);
+                                CellStyleDefaultDataGridView(index, ZoneDataGridView);
                             }
                         }
 
@@ -805,7 +805,7 @@ namespace TordaTo
                     ViewZoneData(zone);
 
                     // 描写リストにある色を初期化
-                    CellStyleDefalutDataGridView(zone.ZoneNumber, ZoneDataGridView);
+                    CellStyleDefaultDataGridView(zone.ZoneNumber, ZoneDataGridView);
 
                 }
                 catch (ArgumentOutOfRangeException)
@@ -997,7 +997,7 @@ namespace TordaTo
                         ParameterDataGridView.Rows[P].Cells["Value"].Value = receiveParameter[1];
 
                         // 描写リストにある色を初期化
-                        CellStyleDefalutDataGridView(P, ParameterDataGridView);
+                        CellStyleDefaultDataGridView(P, ParameterDataGridView);
 
                         // 今処理したIndexをとっておいて、都合が悪い時は飛ばすようにする
                         ii = P;
@@ -1040,7 +1040,7 @@ namespace TordaTo
                         }
 
                         // データグリットビューのセルのデザイン初期化
-                        CellStyleDefalutDataGridView(index, ParameterDataGridView);
+                        CellStyleDefaultDataGridView(index, ParameterDataGridView);
 
                     }
 

@@ -31,7 +31,7 @@ namespace TordaTo
             // calling MessageBox from another thread would not be owned by the form.
             if (this.InvokeRequired)
             {
-                SetMessageBoxDeledate d = new SetMessageBoxDeledate(MessageBoxResponse);
+                SetMessageBoxDelegate d = new SetMessageBoxDelegate(MessageBoxResponse);
                 this.Invoke(d, new object[] { text, caption });
             }
             else
@@ -65,7 +65,7 @@ namespace TordaTo
             }
         }
 
-        private delegate void SetMessageBoxDeledate(string text, string caption);
+        private delegate void SetMessageBoxDelegate(string text, string caption);
 
     }
 }

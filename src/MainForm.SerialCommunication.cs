@@ -126,7 +126,7 @@ namespace TordaTo
             return true;
         }
 
-        private void OnSerialSendtimerEvent(object source,
+        private void OnSerialSendTimerEvent(object source,
                       ElapsedEventArgs e)
         {
             try
@@ -252,7 +252,7 @@ namespace TordaTo
                         // stamp.
                         if (CommandDefine.CheckErrorResponse(command[0]) && command.Count > 1)
                         {
-                            LastestErrorTextBoxView(DateTime.Now.ToString("yyyy/MM/dd HH:mm") + "\r\n" + command[0] + "\r\n" + command[1]);
+                            LatestErrorTextBoxView(DateTime.Now.ToString("yyyy/MM/dd HH:mm") + "\r\n" + command[0] + "\r\n" + command[1]);
                         }
 
                     }
@@ -324,9 +324,9 @@ namespace TordaTo
             {
                 // Every control on the selected grid page must be a DataGridView, or the cast in
                 // this loop throws.
-                foreach (DataGridView contorol in DataGridViewTabControl.SelectedTab.Controls)
+                foreach (DataGridView control in DataGridViewTabControl.SelectedTab.Controls)
                 {
-                    if (contorol != ParameterDataGridView)
+                    if (control != ParameterDataGridView)
                     {
                         InputRangeLabel.Visible = true;
                     }

@@ -446,7 +446,7 @@ namespace TordaTo
                         else
                         {
                             // データグリッドビューが黄色かったらデフォルトの色に変更
-                            CellStyleDefalutDataGridView(number, this.PointDataGridView);
+                            CellStyleDefaultDataGridView(number, this.PointDataGridView);
 
                             // 指定動作OK
                             if (await CommandQueAdd("\u001A", true, TimeoutShortTime, true))
@@ -497,7 +497,7 @@ namespace TordaTo
                         else
                         {
                             // データグリッドビューが黄色かったらデフォルトの色に変更
-                            CellStyleDefalutDataGridView(number, this.ZoneDataGridView);
+                            CellStyleDefaultDataGridView(number, this.ZoneDataGridView);
 
                             // 指定動作OK
                             if (await CommandQueAdd("\u001A", true, TimeoutShortTime, true))
@@ -554,7 +554,7 @@ namespace TordaTo
                             if (number == int.Parse(this.ParameterDataGridView.Rows[i].Cells[nameof(this.ParameterNumber)].Value.ToString()))
                             {
                                 // datagridviewが黄色かったらデフォルトの色に変更
-                                CellStyleDefalutDataGridView(i, this.ParameterDataGridView);
+                                CellStyleDefaultDataGridView(i, this.ParameterDataGridView);
                                 break;
                             }
                         }

@@ -435,7 +435,7 @@ namespace TordaTo
                         // warning.
                         if (Application.ProductVersion == ReceiveCommand[0])
                         {
-                            MessageBoxResponse(version + ReceiveCommand[0] + "\r\n" + Properties.Resources.no_problem_for_commnunication, Properties.Resources.version);
+                            MessageBoxResponse(version + ReceiveCommand[0] + "\r\n" + Properties.Resources.no_problem_for_communication, Properties.Resources.version);
                         }
                         else
                         {
@@ -647,19 +647,19 @@ namespace TordaTo
         }
         #endregion
         #region 最新のエラーを表示する
-        private void LastestErrorTextBoxView(string text)
+        private void LatestErrorTextBoxView(string text)
         {
             //画面が有効であれば実行
             if (this.Visible == true)
             {
                 if (CommandTextBox.InvokeRequired)
                 {
-                    SetTextCallback setTextCallback = new SetTextCallback(LastestErrorTextBoxView);
+                    SetTextCallback setTextCallback = new SetTextCallback(LatestErrorTextBoxView);
                     this.Invoke(setTextCallback, new object[] { text });
                 }
                 else
                 {
-                    LastestErrorTextBox.Text = text;
+                    LatestErrorTextBox.Text = text;
                 }
             }
         }
@@ -770,7 +770,7 @@ namespace TordaTo
             AlwaysCommandAddTimer.Enabled = false;
 
             SerialSendTimer = new System.Timers.Timer(500);
-            SerialSendTimer.Elapsed += new System.Timers.ElapsedEventHandler(OnSerialSendtimerEvent);
+            SerialSendTimer.Elapsed += new System.Timers.ElapsedEventHandler(OnSerialSendTimerEvent);
             SerialSendTimer.AutoReset = true;
             SerialSendTimer.Enabled = true;
 

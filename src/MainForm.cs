@@ -241,7 +241,7 @@ namespace TordaTo
         }
 
         //委任 
-        private delegate DialogResult SetDialogShowDeledate(Form form);
+        private delegate DialogResult SetDialogShowDelegate(Form form);
         /// <summary>
         /// The check polls arrive on a non-UI thread; ShowDialog must run on the UI thread, so the
         /// call marshals itself through Invoke and returns the result to the calling thread.
@@ -251,7 +251,7 @@ namespace TordaTo
             //notforestで実行しているスレッドでサブウィンドウを開くための帳尻合わせ
             if (InvokeRequired)
             {
-                SetDialogShowDeledate del = new SetDialogShowDeledate(DialogResponse);
+                SetDialogShowDelegate del = new SetDialogShowDelegate(DialogResponse);
                 return (DialogResult)Invoke(del, new object[] { form });
             }
             else
@@ -983,7 +983,7 @@ namespace TordaTo
                             foreach (var zoneData in zoneDataList)
                             {
                                 ViewZoneData(zoneData);
-                                CellStyleDefalutDataGridView(zoneData.ZoneNumber, ZoneDataGridView);
+                                CellStyleDefaultDataGridView(zoneData.ZoneNumber, ZoneDataGridView);
                             }
                         }
                         else
@@ -1017,7 +1017,7 @@ namespace TordaTo
                                     pointData.Position = float.Parse(pointData.Position).ToString("F0");
                                 }
                                 ViewPointData(pointData);
-                                CellStyleDefalutDataGridView(pointData.PointNumber, PointDataGridView);
+                                CellStyleDefaultDataGridView(pointData.PointNumber, PointDataGridView);
                             }
                         }
                         

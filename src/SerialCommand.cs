@@ -4,21 +4,21 @@ namespace TordaTo
     {
         public string Command;
         public bool TimeoutEnable;
-        public int TiemoutTime;
+        public int TimeoutTime;
 
         /// <summary>
         /// With timeout disabled the stored time is always 0, whatever value was passed.
         /// </summary>
-        public SerialCommand(string command, bool timeout_enable, int tiemout_time)
+        public SerialCommand(string command, bool timeout_enable, int timeout_time)
         {
             Command = command;
             TimeoutEnable = timeout_enable;
             if((TimeoutEnable)){
-                TiemoutTime = tiemout_time;
+                TimeoutTime = timeout_time;
             }
             else
             {
-                TiemoutTime = 0;
+                TimeoutTime = 0;
             }
         }
     }

@@ -32,9 +32,9 @@ namespace TordaTo
             this.SerialPortComboBox = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();
             this.SerialPortSelectOKButton = new System.Windows.Forms.Button();
-            this.ConnecttingPanel = new System.Windows.Forms.Panel();
+            this.ConnectingPanel = new System.Windows.Forms.Panel();
             this.label2 = new System.Windows.Forms.Label();
-            this.ConnecttingPanel.SuspendLayout();
+            this.ConnectingPanel.SuspendLayout();
             this.SuspendLayout();
             // 
             // SerialPortComboBox
@@ -57,11 +57,11 @@ namespace TordaTo
             this.SerialPortSelectOKButton.UseVisualStyleBackColor = true;
             this.SerialPortSelectOKButton.Click += new System.EventHandler(this.SerialPortSelectOKButton_Click);
             // 
-            // ConnecttingPanel
+            // ConnectingPanel
             // 
-            this.ConnecttingPanel.Controls.Add(this.label2);
-            resources.ApplyResources(this.ConnecttingPanel, "ConnecttingPanel");
-            this.ConnecttingPanel.Name = "ConnecttingPanel";
+            this.ConnectingPanel.Controls.Add(this.label2);
+            resources.ApplyResources(this.ConnectingPanel, "ConnectingPanel");
+            this.ConnectingPanel.Name = "ConnectingPanel";
             // 
             // label2
             // 
@@ -72,7 +72,7 @@ namespace TordaTo
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             resources.ApplyResources(this, "$this");
-            this.Controls.Add(this.ConnecttingPanel);
+            this.Controls.Add(this.ConnectingPanel);
             this.Controls.Add(this.SerialPortSelectOKButton);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.SerialPortComboBox);
@@ -81,8 +81,8 @@ namespace TordaTo
             this.Name = "SerialPortSelectForm";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.SerialPortSelectForm_FormClosed);
             this.Load += new System.EventHandler(this.SerialPortSelectForm_Load);
-            this.ConnecttingPanel.ResumeLayout(false);
-            this.ConnecttingPanel.PerformLayout();
+            this.ConnectingPanel.ResumeLayout(false);
+            this.ConnectingPanel.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -93,7 +93,7 @@ namespace TordaTo
         private System.Windows.Forms.ComboBox SerialPortComboBox;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Button SerialPortSelectOKButton;
-        private System.Windows.Forms.Panel ConnecttingPanel;
+        private System.Windows.Forms.Panel ConnectingPanel;
         private System.Windows.Forms.Label label2;
     }
 }

@@ -35,7 +35,7 @@ namespace TordaTo
             // ボタンを有効にする
             SerialPortSelectOKButton.Enabled = true;
             // 通信中ラベルをオフにする
-            ConnecttingPanel.Visible = false;
+            ConnectingPanel.Visible = false;
 
             Show();
         }
@@ -77,7 +77,7 @@ namespace TordaTo
                 if (a >= 0)
                 {
                     // ポートがオープンできるかチェック
-                    if (PortOpenCheak(ports[a]))
+                    if (PortOpenCheck(ports[a]))
                     {
                         caption = new SerialPortCollection(ports[a], ports[a] + ":" + strName);
                         serialCaption.Add(caption);
@@ -117,7 +117,7 @@ namespace TordaTo
                                 if (check == 0)
                                 {
                                     // ポートがオープンできるかチェック
-                                    if (PortOpenCheak(ports[a]))
+                                    if (PortOpenCheck(ports[a]))
                                     {
                                         caption = new SerialPortCollection(ports[a], ports[a] + ":" + Name);
                                         serialCaption.Add(caption);
@@ -151,7 +151,7 @@ namespace TordaTo
 
         // ポートがオープンできるかチェック
         // ポートにすでに接続中ならできない
-        private bool PortOpenCheak(string PortName)
+        private bool PortOpenCheck(string PortName)
         {
             // "COM"から始まるポート以外は除外
             if (!PortName.StartsWith("COM") && !PortName.StartsWith("com")) return false;
@@ -227,7 +227,7 @@ namespace TordaTo
                     // SerialPortWatchTimerをセットしたら次のフォームを表示
                     MainForm.SetTimer();
                     // 通信中ラベルをオンにする　一応表示させておく
-                    ConnecttingPanel.Visible = true;
+                    ConnectingPanel.Visible = true;
                     // コントローラーとの接続を試みる
                     if(await MainForm.ControllerConnect())
                     {

@@ -27,7 +27,7 @@ namespace TordaTo
         /// Enter returns false so the button handles it itself; Shift+Enter still returns true.
         /// ActiveControl must not be null.
         /// </summary>
-        public static bool ReturnKeyCheak(Keys keyData, Control ActiveControl)
+        public static bool ReturnKeyCheck(Keys keyData, Control ActiveControl)
         {
             if ((keyData & Keys.KeyCode) == Keys.Return &&
                (keyData & (Keys.Control | Keys.Alt)) == 0)

@@ -51,7 +51,7 @@ namespace TordaTo
         protected override bool ProcessDialogKey(Keys keyData)
         {
             //押されたキーが Tab キーかどうか調べる
-            if (TactTimeCalculationControlTool.ReturnKeyCheak(keyData, ActiveControl) == true)
+            if (TactTimeCalculationControlTool.ReturnKeyCheck(keyData, ActiveControl) == true)
             {
                 //ProcessTabKey メソッドを呼び出して、強制的にタブ移動させる
                 ProcessTabKey((keyData & Keys.Shift) != Keys.Shift);

@@ -78,7 +78,7 @@ namespace TordaTo
         protected override bool ProcessDialogKey(Keys keyData)
         {
             //Returnキーが入力された場合、タブキー入力扱いとする
-            if (TactTimeCalculationControlTool.ReturnKeyCheak(keyData, ActiveControl))
+            if (TactTimeCalculationControlTool.ReturnKeyCheck(keyData, ActiveControl))
             {
                 // Shift+Enter moves focus back and plain Enter moves it forward, like Tab and
                 // Shift+Tab. Returning true marks the key as handled, so Enter does nothing else.

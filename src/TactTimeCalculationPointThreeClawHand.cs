@@ -1852,7 +1852,7 @@ namespace TordaTo
 		protected override bool ProcessDialogKey(Keys keyData)
 		{
 			// エンターかシフト+エンター
-			if (TactTimeCalculationControlTool.ReturnKeyCheak(keyData, ActiveControl))
+			if (TactTimeCalculationControlTool.ReturnKeyCheck(keyData, ActiveControl))
 			{
 				// TABキーを押した同じ処理行う
 				ProcessTabKey((keyData & Keys.Shift) != Keys.Shift);
@@ -2043,10 +2043,10 @@ namespace TordaTo
 				float acceleration;
 				float.TryParse(UmodeAccelerationTextBox.Text, out acceleration);
 
-				float griping_distance;
+				float gripping_distance;
 				// This raw value is only used for the checks below; it is later overwritten with
 				// its table-corrected value.
-				float.TryParse(UmodeGrippingDistanceTextBox.Text, out griping_distance);
+				float.TryParse(UmodeGrippingDistanceTextBox.Text, out gripping_distance);
 
 				float grippingSpeed;
 				float.TryParse(UmodeGrippingSpeedTextBox.Text, out grippingSpeed);
@@ -2058,7 +2058,7 @@ namespace TordaTo
 				// 移動前位置と移動後位置の符号が異なる、同じ位置、または掴む距離が0以下ならエラー
 				if ((startPosition < 0 && 0 < endPosition) ||
 					(endPosition < 0 && 0 < startPosition) ||
-					startPosition == endPosition || griping_distance <= 0)
+					startPosition == endPosition || gripping_distance <= 0)
 				{
 					// Returning here leaves the stored results and the result box from the
 					// previous successful run unchanged.
@@ -2067,8 +2067,8 @@ namespace TordaTo
 				}
 
 				// 掴む距離の確認
-				if ((0 <= startPosition - endPosition && startPosition - endPosition < griping_distance) ||
-					(-griping_distance < startPosition - endPosition && startPosition - endPosition <= 0))
+				if ((0 <= startPosition - endPosition && startPosition - endPosition < gripping_distance) ||
+					(-gripping_distance < startPosition - endPosition && startPosition - endPosition <= 0))
 				{
 					// This rejects any move shorter than the gripping distance, i.e. |start - end|
 					// < grip. Start 1.00 and end 3.00 pass with grip 2.00 and fail with 2.01.
@@ -2101,7 +2101,7 @@ namespace TordaTo
 					// 0.50 corrects the span 2.50 to 3.00. The argument is evaluated before the
 					// out write, and the raw grip distance is then replaced by its corrected
 					// value.
-					if (!CalculateDistanceThreeClawHandMotorCorrection(endPosition - griping_distance, endPosition, actuator_number, out griping_distance))
+					if (!CalculateDistanceThreeClawHandMotorCorrection(endPosition - gripping_distance, endPosition, actuator_number, out gripping_distance))
 					{
 						TactTimeCalculationControlTool.ErrorMessageBox();
 						return;
@@ -2111,7 +2111,7 @@ namespace TordaTo
 				{
 					// Moving toward smaller values, the stretch runs from end + grip to end. Start
 					// 3.00, end 1.00 and grip 0.50 correct the span 1.50 to 1.00.
-					if (!CalculateDistanceThreeClawHandMotorCorrection(endPosition + griping_distance, endPosition, actuator_number, out griping_distance))
+					if (!CalculateDistanceThreeClawHandMotorCorrection(endPosition + gripping_distance, endPosition, actuator_number, out gripping_distance))
 					{
 						TactTimeCalculationControlTool.ErrorMessageBox();
 						return;
@@ -2119,7 +2119,7 @@ namespace TordaTo
 				}
 
 				// 計算開始
-				var result = TactTimeCalculationControlTool.HandUmodeCalculation(distance, griping_distance, speed, grippingSpeed, acceleration, actuator_number);
+				var result = TactTimeCalculationControlTool.HandUmodeCalculation(distance, gripping_distance, speed, grippingSpeed, acceleration, actuator_number);
 
 				// 値を格納
 				AccelerationTime = result.AccelerationTime;

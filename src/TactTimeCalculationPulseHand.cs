@@ -78,7 +78,7 @@ namespace TordaTo
         /// <returns>true</returns>
         protected override bool ProcessDialogKey(Keys keyData)
         {
-            if (TactTimeCalculationControlTool.ReturnKeyCheak(keyData, this.ActiveControl))
+            if (TactTimeCalculationControlTool.ReturnKeyCheck(keyData, this.ActiveControl))
             {
                 // Enter moves focus like Tab, going backward when Shift is held. Returning true
                 // stops the base class from handling the key again.

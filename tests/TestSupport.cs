@@ -140,7 +140,7 @@ namespace TordaTo.Tests
                 var queue = TestSupport.Get<System.Collections.Concurrent.ConcurrentQueue<SerialCommand>>(form, "SendCommandQue");
                 if (queue.Count > 0)
                 {
-                    TestSupport.Call(form, "OnSerialSendtimerEvent", null, null);
+                    TestSupport.Call(form, "OnSerialSendTimerEvent", null, null);
                     string command = TestSupport.Get<string>(form, "SendBuffer");
                     string[] lines = Polling(command) ?? reply(command);
                     if (Polling(command) == null) lock (Sent) Sent.Add(command);

@@ -660,9 +660,9 @@ namespace TordaTo.Properties {
             }
         }
         
-        internal static string no_problem_for_commnunication {
+        internal static string no_problem_for_communication {
             get {
-                return ResourceManager.GetString("no_problem_for_commnunication", resourceCulture);
+                return ResourceManager.GetString("no_problem_for_communication", resourceCulture);
             }
         }
         
