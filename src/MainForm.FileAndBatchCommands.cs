@@ -451,9 +451,9 @@ namespace TordaTo
         {
             ExecuteCommandSendProcess(async () =>
             {
-                if (await CommandQueAdd("@INIT PNT", true, TimeoutLongTime))
+                if (await CommandQueueAdd("@INIT PNT", true, TimeoutLongTime))
                 {
-                    if (await CommandQueAdd("@WRITE PNT"))
+                    if (await CommandQueueAdd("@WRITE PNT"))
                     {
                         // Declared outside the loop so the value after the loop shows whether all
                         // 64 rows were sent.
@@ -485,7 +485,7 @@ namespace TordaTo
                         }
                         else
                         {
-                            if (await CommandQueAdd("\u001A", true))
+                            if (await CommandQueueAdd("\u001A", true))
                             {
                                 TrueMessageBox();
                             }
@@ -546,7 +546,7 @@ namespace TordaTo
             // in place.
             ExecuteCommandSendProcess(async () =>
             {
-                if (await CommandQueAdd("@READ PNT"))
+                if (await CommandQueueAdd("@READ PNT"))
                 {
                     // Points the controller does not return stay at their defaults instead of
                     // keeping stale values.
@@ -603,7 +603,7 @@ namespace TordaTo
         {
             ExecuteCommandSendProcess(async () =>
             {
-                if (await CommandQueAdd("@INIT PNT", true, TimeoutLongTime))
+                if (await CommandQueueAdd("@INIT PNT", true, TimeoutLongTime))
                 {
                     ClearPointDataGridView();
                     TrueMessageBox();
@@ -706,9 +706,9 @@ namespace TordaTo
             // Same sequence as for points (INIT, WRITE, Z lines, Ctrl+Z), over the 4 zone rows.
             ExecuteCommandSendProcess(async () =>
             {
-                if (await CommandQueAdd("@INIT ZON", true, TimeoutLongTime))
+                if (await CommandQueueAdd("@INIT ZON", true, TimeoutLongTime))
                 {
-                    if (await CommandQueAdd("@WRITE ZON"))
+                    if (await CommandQueueAdd("@WRITE ZON"))
                     {
                         int index;
                         for (index = 0; index < 4; index++)
@@ -737,7 +737,7 @@ namespace TordaTo
                         }
                         else
                         {
-                            if (await CommandQueAdd("\u001A", true))
+                            if (await CommandQueueAdd("\u001A", true))
                             {
                                 TrueMessageBox();
                             }
@@ -774,7 +774,7 @@ namespace TordaTo
         {
             ExecuteCommandSendProcess(async () =>
             {
-                if (await CommandQueAdd("@READ ZON"))
+                if (await CommandQueueAdd("@READ ZON"))
                 {
                     // Cleared only after a successful READ, so zones that are not returned show
                     // their defaults.
@@ -831,7 +831,7 @@ namespace TordaTo
         {
             ExecuteCommandSendProcess(async () =>
             {
-                if (await CommandQueAdd("@INIT ZON", true, TimeoutLongTime))
+                if (await CommandQueueAdd("@INIT ZON", true, TimeoutLongTime))
                 {
                     ClearZoneDataGridView();
                     TrueMessageBox();
@@ -899,7 +899,7 @@ namespace TordaTo
             ExecuteCommandSendProcess(async () =>
             {
                 // Each received line, including the final response, is added as its own text line.
-                if (await CommandQueAdd("@READ ERR", true))
+                if (await CommandQueueAdd("@READ ERR", true))
                 {
                     ErrorHistoryTextBoxClear();
                     for (int i = 0; i < ReceiveCommand.Count; i++)
@@ -925,7 +925,7 @@ namespace TordaTo
         {
             ExecuteCommandSendProcess(async () =>
             {
-                if (await CommandQueAdd("@INIT ERR", true, TimeoutLongTime))
+                if (await CommandQueueAdd("@INIT ERR", true, TimeoutLongTime))
                 {
                     ErrorHistoryTextBoxClear();
                     TrueMessageBox();
@@ -954,7 +954,7 @@ namespace TordaTo
             {
                 // Only rows whose number is received are overwritten; the others keep their
                 // current values.
-                if (await CommandQueAdd("@READ PRM"))
+                if (await CommandQueueAdd("@READ PRM"))
                 {
                     ParameterDataShowDataGridView(ReceiveCommand);
                     TrueMessageBox();
@@ -1025,7 +1025,7 @@ namespace TordaTo
             {
                 // No INIT is sent, so the parameters already on the controller are overwritten one
                 // by one and not cleared first.
-                if (await CommandQueAdd("@WRITE PRM"))
+                if (await CommandQueueAdd("@WRITE PRM"))
                 {
                     int index;
                     for (index = 1; index < ParameterDataGridView.Rows.Count; index++)
@@ -1052,7 +1052,7 @@ namespace TordaTo
                     }
                     else
                     {
-                        if (await CommandQueAdd("\u001A"))
+                        if (await CommandQueueAdd("\u001A"))
                         {
                             TrueMessageBox();
                         }

@@ -49,7 +49,7 @@ namespace TordaTo
         async Task<bool> CommandSendReceiveCommandNone(string command)
         {
             SerialCommand serialCommand = new SerialCommand(command, false, 0);
-            SendCommandQue.Enqueue(serialCommand);
+            SendCommandQueue.Enqueue(serialCommand);
 
             while (true)
             {
@@ -133,11 +133,11 @@ namespace TordaTo
             {
                 // At most one command per tick, so queued commands go out spaced by the timer
                 // interval.
-                if (SendCommandQue.TryDequeue(out SerialCommand serialCommand)) {
+                if (SendCommandQueue.TryDequeue(out SerialCommand serialCommand)) {
                     // SendBuffer is set before the write so the reply that follows is tied to this
                     // command.
                     SendBuffer = serialCommand.Command;
-                    ViewCommandQue.Enqueue(new List<string> { serialCommand.Command });
+                    ViewCommandQueue.Enqueue(new List<string> { serialCommand.Command });
                     // Special codes are written bare; all other commands get CR LF.
                     if (CommandDefine.CheckSpecialCode(serialCommand.Command))
                     {
@@ -196,13 +196,13 @@ namespace TordaTo
                                 // compare SendCommand with their command, so ReceiveCommand is set
                                 // first for them to read.
                                 SendCommand = SendBuffer;
-                                ViewCommandQue.Enqueue(ReceiveCommand);
+                                ViewCommandQueue.Enqueue(ReceiveCommand);
                                 NGReceiveFlag = false;
                                 // Blocks that do not end in a Ready line get an empty list after them,
                                 // which the view prints as a blank line.
                                 if (!CommandDefine.CheckReadyResponse(ReceiveCommand.Last()))
                                 {
-                                    ViewCommandQue.Enqueue(new List<string>());
+                                    ViewCommandQueue.Enqueue(new List<string>());
                                 }
                             }
                             else if (CommandDefine.CheckErrorResponse(ReceiveBuffer.Last()))
@@ -231,7 +231,7 @@ namespace TordaTo
         {
             if (NowSelectTabPageIsMainPage)
             {
-                while (ViewCommandQue.TryDequeue(out List<string> command))
+                while (ViewCommandQueue.TryDequeue(out List<string> command))
                 {
 
                     if (command.Count() > 0)

@@ -24,11 +24,11 @@ namespace TordaTo
         public ControllerType ControllerType;
         public string SerialPortName;
 
-        // The send timer moves a command from SendCommandQue to SendBuffer as it writes it; the
+        // The send timer moves a command from SendCommandQueue to SendBuffer as it writes it; the
         // receive handler copies it to SendCommand once the reply block is in ReceiveCommand.
         // The queues are filled and emptied on different threads.
-        private ConcurrentQueue<SerialCommand> SendCommandQue = new ConcurrentQueue<SerialCommand>();
-        private ConcurrentQueue<List<string>> ViewCommandQue = new ConcurrentQueue<List<string>>();
+        private ConcurrentQueue<SerialCommand> SendCommandQueue = new ConcurrentQueue<SerialCommand>();
+        private ConcurrentQueue<List<string>> ViewCommandQueue = new ConcurrentQueue<List<string>>();
         private string SendCommand = "";
         private string SendBuffer = "";
         private List<string> ReceiveCommand = new List<string>();
@@ -91,13 +91,13 @@ namespace TordaTo
         {
             bool actuatorIsRead = false;
             bool controllerIsRead = false;
-            if (await CommandQueAdd("@?PRM 0", true, TimeoutShortTime, false, true)
+            if (await CommandQueueAdd("@?PRM 0", true, TimeoutShortTime, false, true)
                 && int.TryParse(ReceiveCommand[0], out int actuatorNumber) && Actuator.ActuatorNumberIsDefined(actuatorNumber))
             {
                 ActuatorNumber = actuatorNumber;
                 actuatorIsRead = true;
             }
-            if (await CommandQueAdd("@?PRM 13", true, TimeoutShortTime, false, true) && int.TryParse(ReceiveCommand[0], out int controllerType))
+            if (await CommandQueueAdd("@?PRM 13", true, TimeoutShortTime, false, true) && int.TryParse(ReceiveCommand[0], out int controllerType))
             {
                 try
                 {

@@ -93,7 +93,7 @@ namespace TordaTo
             {
                 // TimeoutLongTime is used because a parameter init takes longer to answer than a
                 // plain read.
-                if (await CommandQueAdd("@INIT PRM " + number.ToString(), true, TimeoutLongTime, true))
+                if (await CommandQueueAdd("@INIT PRM " + number.ToString(), true, TimeoutLongTime, true))
                 {
                     // 初期化によるアクチュエータ形番変更
                     this.ActuatorNumber = number;
@@ -105,7 +105,7 @@ namespace TordaTo
                     this.DataGridViewTabControl.SelectedTab = this.ParameterTabPage;
 
                     // パラメータ取得
-                    if (await CommandQueAdd("@READ PRM", true, TimeoutShortTime, true))
+                    if (await CommandQueueAdd("@READ PRM", true, TimeoutShortTime, true))
                     {
                         // パラメータ書き込み
                         this.ParameterDataShowDataGridView(this.ReceiveCommand);
@@ -221,10 +221,10 @@ namespace TordaTo
         /// </summary>
         private void InitializeOrigin()
         {
-            // The origin init only shows success. A failed CommandQueAdd ends silently here.
+            // The origin init only shows success. A failed CommandQueueAdd ends silently here.
             async Task Action()
             {
-                if (await CommandQueAdd("@INIT ORG", true, TimeoutLongTime, true))
+                if (await CommandQueueAdd("@INIT ORG", true, TimeoutLongTime, true))
                 {
                     // 成功表示
                     this.TrueMessageBox();
@@ -433,7 +433,7 @@ namespace TordaTo
                 if (sendCommand != null)
                 {
                     // 指定動作データ
-                    if (await CommandQueAdd("@WRITE PNT", true, TimeoutShortTime, true))
+                    if (await CommandQueueAdd("@WRITE PNT", true, TimeoutShortTime, true))
                     {
                         // 送信と指定動作OKコマンドResiveが確認できたらルート
                         if (await CommandSendReceiveCommandNone(sendCommand))
@@ -449,7 +449,7 @@ namespace TordaTo
                             CellStyleDefaultDataGridView(number, this.PointDataGridView);
 
                             // 指定動作OK
-                            if (await CommandQueAdd("\u001A", true, TimeoutShortTime, true))
+                            if (await CommandQueueAdd("\u001A", true, TimeoutShortTime, true))
                             {
                                 // MessageBox成功表示
                                 this.TrueMessageBox();
@@ -485,7 +485,7 @@ namespace TordaTo
                 if (sendCommand != null)
                 {
                     // 指定動作データ
-                    if (await CommandQueAdd("@WRITE ZON", true, TimeoutShortTime, true))
+                    if (await CommandQueueAdd("@WRITE ZON", true, TimeoutShortTime, true))
                     {
                         // 送信と指定動作OKコマンドResiveが確認できたらルート
                         if (await CommandSendReceiveCommandNone(sendCommand))
@@ -500,7 +500,7 @@ namespace TordaTo
                             CellStyleDefaultDataGridView(number, this.ZoneDataGridView);
 
                             // 指定動作OK
-                            if (await CommandQueAdd("\u001A", true, TimeoutShortTime, true))
+                            if (await CommandQueueAdd("\u001A", true, TimeoutShortTime, true))
                             {
                                 // MessageBox成功表示
                                 this.TrueMessageBox();
@@ -536,7 +536,7 @@ namespace TordaTo
                 string sendCommand = "PRM" + number.ToString() + "=" + row.ToString();
 
                 // 指定動作データ
-                if (await CommandQueAdd("@WRITE PRM", true, TimeoutShortTime, true))
+                if (await CommandQueueAdd("@WRITE PRM", true, TimeoutShortTime, true))
                 {
                     // 送信と指定動作OKコマンドResiveが確認できたらルート
                     if (await CommandSendReceiveCommandNone(sendCommand))
@@ -560,7 +560,7 @@ namespace TordaTo
                         }
 
                         // 指定動作OK
-                        if (await CommandQueAdd("\u001A", true, TimeoutShortTime, true))
+                        if (await CommandQueueAdd("\u001A", true, TimeoutShortTime, true))
                         {
                             // MessageBox成功表示
                             this.TrueMessageBox();
@@ -626,7 +626,7 @@ namespace TordaTo
             async Task Action()
             {
                 // 受け取った番号の番号指定ポイント取得コマンドを作成
-                if (await CommandQueAdd("@?P" + " " + number, true, TimeoutShortTime, true))
+                if (await CommandQueueAdd("@?P" + " " + number, true, TimeoutShortTime, true))
                 {
                     // 取得データの入力
                     this.PointDataShowDataGridView(this.ReceiveCommand);
@@ -651,7 +651,7 @@ namespace TordaTo
             async Task Action()
             {
                 // 受け取った番号の番号指定ポイント取得コマンドを作成
-                if (await CommandQueAdd("@?Z" + " " + number, true, TimeoutShortTime, true))
+                if (await CommandQueueAdd("@?Z" + " " + number, true, TimeoutShortTime, true))
                 {
                     // 取得データの入力
                     this.ZoneDataShowDataGridView(this.ReceiveCommand);
@@ -676,7 +676,7 @@ namespace TordaTo
             async Task Action()
             {
                 // 受け取った番号の番号指定パラメータ取得コマンドを作成
-                if (await CommandQueAdd("@?PRM" + " " + number, true, TimeoutShortTime, true))
+                if (await CommandQueueAdd("@?PRM" + " " + number, true, TimeoutShortTime, true))
                 {
                     // 指定した設定値が無いのでパラメータの前にPRMを追加する
                     this.ReceiveCommand[0] = "PRM" + number.ToString() + "=" + this.ReceiveCommand[0];
@@ -766,7 +766,7 @@ namespace TordaTo
         private async Task<bool> MatchPoint()
         {
             // ポイント取得
-            if (await CommandQueAdd("@READ PNT", true, TimeoutShortTime, true))
+            if (await CommandQueueAdd("@READ PNT", true, TimeoutShortTime, true))
             {
                 // receiveCommand.Count回分照合（受信行数のコマンド）
                 int row = 0;
@@ -874,7 +874,7 @@ namespace TordaTo
         private async Task<bool> MatchZone()
         {
             // ゾーン取得
-            if (await CommandQueAdd("@READ ZON", true, TimeoutShortTime, true))
+            if (await CommandQueueAdd("@READ ZON", true, TimeoutShortTime, true))
             {
                 // receiveCommand.Count回分照合（受信行数のコマンド）
                 int row = 0;
@@ -979,7 +979,7 @@ namespace TordaTo
         private async Task<bool> MatchParameter()
         {
             // パラメータ取得
-            if (await CommandQueAdd("@READ PRM", true, TimeoutShortTime, true))
+            if (await CommandQueueAdd("@READ PRM", true, TimeoutShortTime, true))
             {
                 // receiveCommand.Count回分照合（受信行数のコマンド）
                 int row = 0;
@@ -1097,20 +1097,20 @@ namespace TordaTo
 
             // >バージョン取得 (常時@?AXSを送信しているので、必要ないかもしれません)
             // VERの場合だけ、返事をもらうための0.5秒くらいの時間が必要です
-            if (await CommandQueAdd("@?VER", true, TimeoutShortTime, true))
+            if (await CommandQueueAdd("@?VER", true, TimeoutShortTime, true))
             {
                 // >原位置復帰
-                if (await CommandQueAdd("@ORG", false, 0, false))
+                if (await CommandQueueAdd("@ORG", false, 0, false))
                 {
                     // >現在位置取得
-                    if (await CommandQueAdd("@?POS", true, TimeoutShortTime, true))
+                    if (await CommandQueueAdd("@?POS", true, TimeoutShortTime, true))
                     {
                         // >受信データから、テキストボックスに書き込み
                         this.NowPositionShowTextBox(this.ReceiveCommand[0]);
 
                         // RiostarとLOW分解能NSの場合は、励磁オフにする必要がないかもしれません。
                         // >励磁オフ
-                        if (await CommandQueAdd("@SRVO 0", true, TimeoutShortTime, false))
+                        if (await CommandQueueAdd("@SRVO 0", true, TimeoutShortTime, false))
                         {
                             // Excitation is off at this point, so the axis can be pushed by hand.
                             this.MessageBoxResponse(Resources.turn_off_excitation_for_the_motor + "\r\n" + Resources.please_do_manual_input_to_shift_to_the_position_you_want_to_set, Resources.direct_teaching);
@@ -1142,13 +1142,13 @@ namespace TordaTo
 
             // >バージョン取得 (常時@?AXSを送信しているので、必要ないかもしれません)
             // VERの場合だけ、返事をもらうための0.5秒くらいの時間が必要です
-            if (await CommandQueAdd("@?VER", true, TimeoutShortTime, true))
+            if (await CommandQueueAdd("@?VER", true, TimeoutShortTime, true))
             {
                 // >原位置復帰
-                if (await CommandQueAdd("@ORG", false, 0, false))
+                if (await CommandQueueAdd("@ORG", false, 0, false))
                 {
                     // 現在位置取得
-                    if (await CommandQueAdd("@?POS", true, TimeoutShortTime, true))
+                    if (await CommandQueueAdd("@?POS", true, TimeoutShortTime, true))
                     {
                         // 受信データから、テキストボックスに書き込み
                         this.NowPositionShowTextBox(this.ReceiveCommand[0]);
@@ -1194,10 +1194,10 @@ namespace TordaTo
                         {
                             // Up to 3 single @X+ steps are sent, reading the position after each.
                             // A failed step or position read ends the jog.
-                            if (await Task.Run(() => CommandQueAdd("@X+", true, TimeoutShortTime, true, false)))
+                            if (await Task.Run(() => CommandQueueAdd("@X+", true, TimeoutShortTime, true, false)))
                             {
                                 // >現在位置取得
-                                if (await CommandQueAdd("@?POS", true, TimeoutShortTime, true))
+                                if (await CommandQueueAdd("@?POS", true, TimeoutShortTime, true))
                                 {
                                     // >受信データから、テキストボックスに書き込み
                                     this.NowPositionShowTextBox(this.ReceiveCommand[0]);
@@ -1227,7 +1227,7 @@ namespace TordaTo
                         // After 3 steps with no release, @XINC starts a continuous move. It is
                         // sent without waiting for a reply, and only the Ctrl+C sent in MouseUp
                         // stops it.
-                        await Task.Run(() => CommandQueAdd("@XINC", false, 0, false, false));
+                        await Task.Run(() => CommandQueueAdd("@XINC", false, 0, false, false));
                     }, this.TeachingToken.Token);
                 }
                 catch (OperationCanceledException)
@@ -1257,7 +1257,7 @@ namespace TordaTo
 
                 // ＠Ｘ＋の途中を飛ばして矢印の送信をしないようにしている
                 // ＯＫが帰って来るまで遅延適正
-                if (await Task.Run(() => CommandQueAdd("\x0003", true, TimeoutAlwaysSerialWaitTime, false, false)))
+                if (await Task.Run(() => CommandQueueAdd("\x0003", true, TimeoutAlwaysSerialWaitTime, false, false)))
                 {
                     // 止まるまで時間かかるかもしれない
                     await Task.Run(
@@ -1268,7 +1268,7 @@ namespace TordaTo
                         while (true)
                         {
                             // >送信完了まで待機
-                            if (this.SendCommandQue.Count <= 1
+                            if (this.SendCommandQueue.Count <= 1
                             )
                             {
                                 // There is no timeout, so this spins until the queue drains.
@@ -1278,7 +1278,7 @@ namespace TordaTo
                     });
 
                     // 現在位置取得
-                    if (await CommandQueAdd("@?POS", true, TimeoutShortTime, true))
+                    if (await CommandQueueAdd("@?POS", true, TimeoutShortTime, true))
                     {
                         // 受信データから、テキストボックスに書き込み
                         this.NowPositionShowTextBox(this.ReceiveCommand[0]);
@@ -1322,10 +1322,10 @@ namespace TordaTo
                         for (int i = 0; i < 3; i++)
                         {
                             // A failed step ends the jog without starting the continuous move.
-                            if (await Task.Run(() => CommandQueAdd("@X-", true, TimeoutShortTime, true, false)))
+                            if (await Task.Run(() => CommandQueueAdd("@X-", true, TimeoutShortTime, true, false)))
                             {
                                 // >現在位置取得
-                                if (await CommandQueAdd("@?POS", true, TimeoutShortTime, true))
+                                if (await CommandQueueAdd("@?POS", true, TimeoutShortTime, true))
                                 {
                                     // >受信データから、テキストボックスに書き込み
                                     this.NowPositionShowTextBox(this.ReceiveCommand[0]);
@@ -1352,7 +1352,7 @@ namespace TordaTo
                         this.TeachingToken.Token.ThrowIfCancellationRequested();
 
                         // The continuous minus move runs until MouseUp sends Ctrl+C.
-                        await Task.Run(() => CommandQueAdd("@XDEC", false, 0, false, false));
+                        await Task.Run(() => CommandQueueAdd("@XDEC", false, 0, false, false));
                     }, this.TeachingToken.Token);
                 }
                 catch (OperationCanceledException)
@@ -1380,7 +1380,7 @@ namespace TordaTo
 
                 // ＠Ｘ－の途中を飛ばして矢印の送信をしないようにしている
                 // ＯＫが帰って来るまで遅延適正
-                if (await Task.Run(() => CommandQueAdd("\x0003", true, TimeoutAlwaysSerialWaitTime, false, false)))
+                if (await Task.Run(() => CommandQueueAdd("\x0003", true, TimeoutAlwaysSerialWaitTime, false, false)))
                 {
                     // 止まるまで時間かかるかもしれない
                     await Task.Run(
@@ -1390,7 +1390,7 @@ namespace TordaTo
                         while (true)
                         {
                             // >送信完了まで待機
-                            if (this.SendCommandQue.Count <= 1
+                            if (this.SendCommandQueue.Count <= 1
                             )
                             {
                                 // The queue is down to at most one command, so the position can be
@@ -1401,8 +1401,8 @@ namespace TordaTo
                     });
 
                     // 現在位置取得
-                    if (await CommandQueAdd("@?POS", true, TimeoutShortTime, true)
-                        && this.SendCommandQue.Count <= 1
+                    if (await CommandQueueAdd("@?POS", true, TimeoutShortTime, true)
+                        && this.SendCommandQueue.Count <= 1
                         )
                     {
                         // 受信データから、テキストボックスに書き込み

@@ -80,14 +80,14 @@ namespace TordaTo
             TeachingCommandTimer.Enabled = false;
 
             //仮原点シフト量の確認
-            if (await CommandQueAdd("@?PRM 35", true, TimeoutShortTime, true, true))
+            if (await CommandQueueAdd("@?PRM 35", true, TimeoutShortTime, true, true))
             {
                 int nowShift;
                 // If the reply does not parse, nowShift is 0 and the shift is based on the
                 // position alone.
                 int.TryParse(ReceiveCommand[0], out nowShift);
                 //仮原点シフト量を書き込みます
-                if (await CommandQueAdd("@WRITE PRM", true, TimeoutShortTime, true, true))
+                if (await CommandQueueAdd("@WRITE PRM", true, TimeoutShortTime, true, true))
                 {
                     // The new shift equals the current shift plus the shown position scaled by
                     // 100, written as an integer string. For example, 12.34 on screen with PRM35 =
@@ -105,7 +105,7 @@ namespace TordaTo
                     else
                     {
                         //データ送信処理を行います
-                        if (await CommandQueAdd("\x001A", true, TimeoutShortTime, true, true))
+                        if (await CommandQueueAdd("\x001A", true, TimeoutShortTime, true, true))
                         {
                             //仮原点シフト量をグリッドに反映させます
                             ParameterDataGridView.Rows[GetParameterLine(35)].Cells["Value"].Value = shiftPosition;
@@ -134,7 +134,7 @@ namespace TordaTo
                 }
 
                 //@?POSコマンドを送信、応答が返ってきたら有効な位置情報を表示します
-                if (await Task.Run(() => CommandQueAdd("@?POS", true, TimeoutAlwaysSerialWaitTime, false, true)))
+                if (await Task.Run(() => CommandQueueAdd("@?POS", true, TimeoutAlwaysSerialWaitTime, false, true)))
                 {
                     NowPositionShowTextBox(ReceiveCommand[0]);
                 }
@@ -221,13 +221,13 @@ namespace TordaTo
         {
             ExecuteCommandSendProcess(async () =>
             {
-                if (await CommandQueAdd("@WRITE PRM", true, TimeoutShortTime, true, true))
+                if (await CommandQueueAdd("@WRITE PRM", true, TimeoutShortTime, true, true))
                 {
                     // Convert.ToInt32 maps true to 1 and false to 0, so PRM33 is sent as 1 or 0.
                     if (await CommandSendReceiveCommandNone("PRM33=" + Convert.ToInt32(enable).ToString()) == false)
                     {
                         //データ送信処理を行います
-                        if (await CommandQueAdd("\x001A", true, TimeoutShortTime, true, true))
+                        if (await CommandQueueAdd("\x001A", true, TimeoutShortTime, true, true))
                         {
                             TrueMessageBox();
                         }
@@ -256,13 +256,13 @@ namespace TordaTo
             ExecuteCommandSendProcess(async () =>
             {
                 //ファームウェアバージョンを確認します
-                if (await CommandQueAdd("@?VER", true, TimeoutShortTime, true, true))
+                if (await CommandQueueAdd("@?VER", true, TimeoutShortTime, true, true))
                 {
                     //原点復帰
-                    if (await CommandQueAdd("@ORG", false, 0, false, true))
+                    if (await CommandQueueAdd("@ORG", false, 0, false, true))
                     {
                         //現在位置を取得
-                        if (await CommandQueAdd("@?POS", true, TimeoutShortTime, true, true))
+                        if (await CommandQueueAdd("@?POS", true, TimeoutShortTime, true, true))
                         {
                             NowPositionShowTextBox(ReceiveCommand[0]);
 
@@ -276,10 +276,10 @@ namespace TordaTo
                                 // The arguments are comma-separated with no spaces.
                                 string command = "@GMAX " + direction + "," + grippingSpeed + "," + grippinglevel;
 
-                                if (await CommandQueAdd(command, false, 0, false, true))
+                                if (await CommandQueueAdd(command, false, 0, false, true))
                                 {
                                     //PRM31の現在設定位置を取得
-                                    if (await CommandQueAdd("@?PRM 31", true, TimeoutShortTime, true, true))
+                                    if (await CommandQueueAdd("@?PRM 31", true, TimeoutShortTime, true, true))
                                     {
                                         decimal rm31;
                                         if (decimal.TryParse(ReceiveCommand[0], out rm31))
@@ -323,13 +323,13 @@ namespace TordaTo
             ExecuteCommandSendProcess(async () =>
             {
                 //ファームウェアバージョンを確認します
-                if (await CommandQueAdd("@?VER", true, TimeoutShortTime, true, true))
+                if (await CommandQueueAdd("@?VER", true, TimeoutShortTime, true, true))
                 {
                     //原点復帰
-                    if (await CommandQueAdd("@ORG", false, 0, false, true))
+                    if (await CommandQueueAdd("@ORG", false, 0, false, true))
                     {
                         //現在位置を取得
-                        if (await CommandQueAdd("@?POS", true, TimeoutShortTime, true, true))
+                        if (await CommandQueueAdd("@?POS", true, TimeoutShortTime, true, true))
                         {
                             NowPositionShowTextBox(ReceiveCommand[0]);
 
@@ -342,10 +342,10 @@ namespace TordaTo
                                 string grippinglevel = GrippingLevelComboBox.SelectedItem.ToString();
                                 string command = "@GMIN " + direction + "," + grippingSpeed + "," + grippinglevel;
 
-                                if (await CommandQueAdd(command, false, 0, false, true))
+                                if (await CommandQueueAdd(command, false, 0, false, true))
                                 {
                                     //PRM32の現在設定位置を取得
-                                    if (await CommandQueAdd("@?PRM 32", true, TimeoutShortTime, true, true))
+                                    if (await CommandQueueAdd("@?PRM 32", true, TimeoutShortTime, true, true))
                                     {
                                         decimal rm32;
                                         if (decimal.TryParse(ReceiveCommand[0], out rm32))
@@ -380,7 +380,7 @@ namespace TordaTo
             ExecuteCommandSendProcess(async () =>
             {
                 //WRITEコマンドを実行します
-                if (await CommandQueAdd("@WRITE PRM", true, TimeoutShortTime, true, true))
+                if (await CommandQueueAdd("@WRITE PRM", true, TimeoutShortTime, true, true))
                 {
                     //最大・最小位置を数値化してコマンドを送信します
 
@@ -392,7 +392,7 @@ namespace TordaTo
                         if (await CommandSendReceiveCommandNone("PRM32=" + minimumPosition) == false)
                         {
                             //データ送信処理を行います
-                            if (await CommandQueAdd("\x001A", true, TimeoutShortTime, true, true))
+                            if (await CommandQueueAdd("\x001A", true, TimeoutShortTime, true, true))
                             {
                                 // The grid is updated only after the 0x1A terminator is
                                 // acknowledged, so it matches what the controller accepted.
@@ -428,7 +428,7 @@ namespace TordaTo
                 //コントローラのバージョン情報を受信して表示します
                 ExecuteCommandSendProcess(async () =>
                 {
-                    if (await CommandQueAdd("@?VER", true, TimeoutShortTime, true, true))
+                    if (await CommandQueueAdd("@?VER", true, TimeoutShortTime, true, true))
                     {
                         // The software's ProductVersion string is compared with the controller's
                         // reply. Any text difference, including format, gives the mismatch
@@ -802,7 +802,7 @@ namespace TordaTo
                 // The queue is cleared only if polling was running, so pending poll commands are
                 // not sent after a one-off command starts.
                 AlwaysCommandAddTimer.Stop();
-                while (SendCommandQue.TryDequeue(out _)) { }
+                while (SendCommandQueue.TryDequeue(out _)) { }
             }
 
             //コントローラ以外の画面を有効/無効
@@ -900,7 +900,7 @@ namespace TordaTo
                 case AlwaysCommandStatusSelect.POS:
                     //送信中ステータスへ
                     g_current_always_command = AlwaysCommandStatusSelect.Sending;
-                    if (await Task.Run(() => CommandQueAdd("@?POS", true, TimeoutAlwaysSerialWaitTime, false, true)))
+                    if (await Task.Run(() => CommandQueueAdd("@?POS", true, TimeoutAlwaysSerialWaitTime, false, true)))
                     {
                         NowPositionShowTextBox(ReceiveCommand[0]);
                         g_current_always_command = AlwaysCommandStatusSelect.READ_DIO;
@@ -917,7 +917,7 @@ namespace TordaTo
                 case AlwaysCommandStatusSelect.READ_DIO:
                     //送信中ステータスへ
                     g_current_always_command = AlwaysCommandStatusSelect.Sending;
-                    if (await Task.Run(() => CommandQueAdd("@READ DIO", true, TimeoutAlwaysSerialWaitTime, false, true)))
+                    if (await Task.Run(() => CommandQueueAdd("@READ DIO", true, TimeoutAlwaysSerialWaitTime, false, true)))
                     {
                         IOmonitorOutput(ReceiveCommand[0], ReceiveCommand[1]);
                         g_current_always_command = AlwaysCommandStatusSelect.PPM0;
@@ -931,7 +931,7 @@ namespace TordaTo
                 case AlwaysCommandStatusSelect.PPM0:
                     //送信中ステータスへ
                     g_current_always_command = AlwaysCommandStatusSelect.Sending;
-                    if (await Task.Run(() => CommandQueAdd("@?PRM 0", true, TimeoutAlwaysSerialWaitTime, false, true)))
+                    if (await Task.Run(() => CommandQueueAdd("@?PRM 0", true, TimeoutAlwaysSerialWaitTime, false, true)))
                     {
                         MatchActuatorType(ReceiveCommand[0]);
                         g_current_always_command = AlwaysCommandStatusSelect.PPM13;
@@ -945,7 +945,7 @@ namespace TordaTo
                 case AlwaysCommandStatusSelect.PPM13:
                     //送信中ステータスへ
                     g_current_always_command = AlwaysCommandStatusSelect.Sending;
-                    if (await Task.Run(() => CommandQueAdd("@?PRM 13", true, TimeoutAlwaysSerialWaitTime, false, true)))
+                    if (await Task.Run(() => CommandQueueAdd("@?PRM 13", true, TimeoutAlwaysSerialWaitTime, false, true)))
                     {
                         MatchControllerType(ReceiveCommand[0]);
                         g_current_always_command = AlwaysCommandStatusSelect.SRVO;
@@ -959,7 +959,7 @@ namespace TordaTo
                 case AlwaysCommandStatusSelect.SRVO:
                     //送信中ステータスへ
                     g_current_always_command = AlwaysCommandStatusSelect.Sending;
-                    if (await Task.Run(() => CommandQueAdd("@?SRVO", true, TimeoutAlwaysSerialWaitTime, false, true)))
+                    if (await Task.Run(() => CommandQueueAdd("@?SRVO", true, TimeoutAlwaysSerialWaitTime, false, true)))
                     {
                         if (this.ActuatorType == ActuatorType.Rotary)
                         {
@@ -980,7 +980,7 @@ namespace TordaTo
                     //送信中ステータスへ
                     g_current_always_command = AlwaysCommandStatusSelect.Sending;
                     //ロータリー専用処理
-                    if (await Task.Run(() => CommandQueAdd("@?BRK", true, TimeoutAlwaysSerialWaitTime, false, true)))
+                    if (await Task.Run(() => CommandQueueAdd("@?BRK", true, TimeoutAlwaysSerialWaitTime, false, true)))
                     {
                         g_current_always_command = AlwaysCommandStatusSelect.Wait;
                     }
@@ -1046,7 +1046,7 @@ namespace TordaTo
         /// <param name="timeout_time">タイムアウトの処理時間</param>
         /// <param name="time_out_message_is_show">タイムアウトのメッセージを表示するかどうか</param>
         /// <param name="ok_response_only">"OK\r\n"の受け取りのみ判定するかどうか</param>
-        private async Task<bool> CommandQueAdd(string command, bool time_out_enabled = true, int timeout_time = TimeoutShortTime, bool time_out_message_is_show = true, bool ok_response_only = true)
+        private async Task<bool> CommandQueueAdd(string command, bool time_out_enabled = true, int timeout_time = TimeoutShortTime, bool time_out_message_is_show = true, bool ok_response_only = true)
         {
             // The two flags choose one of four wait routines. Every branch enqueues the command
             // first, so the send loop can pick it up while the wait runs. The final return false
@@ -1056,7 +1056,7 @@ namespace TordaTo
             {
                 if (time_out_enabled == false)
                 {
-                    SendCommandQue.Enqueue(cmd);
+                    SendCommandQueue.Enqueue(cmd);
 
                     // With ok_response_only false, the Stop-variants of the wait are used; @ORG
                     // and @GMAX/@GMIN are sent this way with timeout off, so they wait without a
@@ -1065,7 +1065,7 @@ namespace TordaTo
                 }
                 else
                 {
-                    SendCommandQue.Enqueue(cmd);
+                    SendCommandQueue.Enqueue(cmd);
 
                     return await Task.Run(() => CommandSendWaitStopCommand(command, timeout_time, time_out_message_is_show));
                 }
@@ -1074,13 +1074,13 @@ namespace TordaTo
             {
                 if (time_out_enabled == false)
                 {
-                    SendCommandQue.Enqueue(cmd);
+                    SendCommandQueue.Enqueue(cmd);
 
                     return await Task.Run(() => CommandSendWaitTimeOutNone(command));
                 }
                 else
                 {
-                    SendCommandQue.Enqueue(cmd);
+                    SendCommandQueue.Enqueue(cmd);
                     return await Task.Run(() => CommandSendWait(command, timeout_time, time_out_message_is_show));
                 }
             }

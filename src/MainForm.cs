@@ -162,7 +162,7 @@ namespace TordaTo
                                 {
                                     // The queue is cleared and polling is left stopped, so nothing
                                     // more is sent after Abort.
-                                    while (SendCommandQue.TryDequeue(out _)) { }
+                                    while (SendCommandQueue.TryDequeue(out _)) { }
                                     //前に保持していたアクチュエータに戻す
                                     ParameterInitialize(ActuatorNumber);
                                 }));

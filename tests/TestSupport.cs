@@ -137,7 +137,7 @@ namespace TordaTo.Tests
         {
             while (running)
             {
-                var queue = TestSupport.Get<System.Collections.Concurrent.ConcurrentQueue<SerialCommand>>(form, "SendCommandQue");
+                var queue = TestSupport.Get<System.Collections.Concurrent.ConcurrentQueue<SerialCommand>>(form, "SendCommandQueue");
                 if (queue.Count > 0)
                 {
                     TestSupport.Call(form, "OnSerialSendTimerEvent", null, null);
