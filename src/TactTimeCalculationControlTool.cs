@@ -8,8 +8,7 @@ namespace TordaTo
     {
         public static int GetActuatorNumber(Control parent)
         {
-            var ParentForm = GetParentForm(parent);
-            return ParentForm.ActuatorNumber;
+            return GetParentForm(parent).ActuatorNumber;
         }
 
         /// <summary>
@@ -17,7 +16,7 @@ namespace TordaTo
         /// </summary>
         public static MainForm GetParentForm(Control parent)
         {
-            if (parent is MainForm) return (MainForm)parent;
+            if (parent is MainForm mainForm) return mainForm;
             if (parent != null) return GetParentForm(parent.Parent);
             return null;
         }
@@ -55,42 +54,41 @@ namespace TordaTo
         public static bool TextBoxValidating(TextBox textBox, int actuatorNumber)
         {
             string errorMsg = "";
-            float Intbuf;
-            if (float.TryParse(textBox.Text, out Intbuf))
+            float value;
+            if (float.TryParse(textBox.Text, out value))
             {
-                object s = textBox.Tag;
                 // Tag must be one of these exact strings. Distance and the two positions have no
                 // range, and any other tag is not checked.
-                switch (s)
+                switch (textBox.Tag)
                 {
                     case "Distance":
                         break;
                     case "Acceleration":
-                        if (Intbuf > 100 || Intbuf < 1)
+                        if (value > 100 || value < 1)
                         {
                             errorMsg = "100";
                         }
                         break;
                     case "MovingSpeed":
-                        if (Intbuf > ActuatorDataRange.GetAIUmodeSpeed(actuatorNumber) || Intbuf < 1)
+                        if (value > ActuatorDataRange.GetAIUmodeSpeed(actuatorNumber) || value < 1)
                         {
                             errorMsg = ActuatorDataRange.GetAIUmodeSpeed(actuatorNumber).ToString();
                         }
                         break;
                     case "GrippingSpeed":
-                        if (Intbuf > ActuatorDataRange.GetMaximumGrippingSpeed(actuatorNumber) || Intbuf < ActuatorDataRange.GetMinimumGrippingSpeed(actuatorNumber))
+                        if (value > ActuatorDataRange.GetMaximumGrippingSpeed(actuatorNumber) || value < ActuatorDataRange.GetMinimumGrippingSpeed(actuatorNumber))
                         {
                             errorMsg = ActuatorDataRange.GetMaximumGrippingSpeed(actuatorNumber).ToString();
                         }
                         break;
                     case "SpeedRatio":
-                        if (Intbuf > 100 || Intbuf < 1)
+                        if (value > 100 || value < 1)
                         {
                             errorMsg = "100";
                         }
                         break;
                     case "LoadInertia":
-                        if (Intbuf > ActuatorDataRange.GetMaximumLoadInertia(actuatorNumber) || Intbuf < ActuatorDataRange.GetMinimumLoadInertia(actuatorNumber))
+                        if (value > ActuatorDataRange.GetMaximumLoadInertia(actuatorNumber) || value < ActuatorDataRange.GetMinimumLoadInertia(actuatorNumber))
                         {
                             errorMsg = ActuatorDataRange.GetMaximumLoadInertia(actuatorNumber).ToString();
                         }
@@ -132,8 +130,7 @@ namespace TordaTo
         }
         public static bool TextBoxCheck(TextBox textBox)
         {
-            float Intbuf;
-            if (!String.IsNullOrWhiteSpace(textBox.Text) && float.TryParse(textBox.Text, out Intbuf))
+            if (!String.IsNullOrWhiteSpace(textBox.Text) && float.TryParse(textBox.Text, out _))
             {
                 return true;
             }
@@ -191,8 +188,7 @@ namespace TordaTo
                     Distance3 = 0;
                 }
             }  //endof if Acceleration > 0
-            TactTimeResults results = new TactTimeResults(AccelerationTime, DecelerationTime, ConstantTime, TotalTime, Distance1, Distance2, Distance3, MaxSpeed, Acceleration);
-            return results;
+            return new TactTimeResults(AccelerationTime, DecelerationTime, ConstantTime, TotalTime, Distance1, Distance2, Distance3, MaxSpeed, Acceleration);
         }
         /// <summary>
         /// Moves (movingDistance − grippingDistance) at movingSpeed, slows to grippingSpeed, then
@@ -208,7 +204,7 @@ namespace TordaTo
             float Distance1 = 0f;
             float Distance2 = 0f;
             float Distance3 = 0f;
-            float TimeBuf1 = 0f;
+            float PeakSpeed = 0f;
             float Acceleration = 0f;
             float GripTime = 0f;
 
@@ -236,9 +232,9 @@ namespace TordaTo
                         //もし加減速距離が移動距離を超えていなかったら
                         if (Distance1 + Distance2 < DistanceBuf)
                         {
-                            TimeBuf1 = movingSpeed;
+                            PeakSpeed = movingSpeed;
                             Distance3 = DistanceBuf - (Distance1 + Distance2);
-                            ConstantTime = Distance3 / TimeBuf1 * 1000;
+                            ConstantTime = Distance3 / PeakSpeed * 1000;
                         }
                         //もし加減速距離が移動距離を超えていたら
                         else
@@ -247,21 +243,21 @@ namespace TordaTo
                             ConstantTime = 0;
                             float Dbuf = grippingSpeed * grippingSpeed / (2 * Acceleration);
                             Distance1 = (DistanceBuf + Dbuf) / 2;
-                            TimeBuf1 = (float)System.Math.Sqrt(Distance1 * 2 * Acceleration);
-                            AccelerationTime = 2 * Distance1 / TimeBuf1 * 1000;
+                            PeakSpeed = (float)System.Math.Sqrt(Distance1 * 2 * Acceleration);
+                            AccelerationTime = 2 * Distance1 / PeakSpeed * 1000;
                             // If the peak never exceeds the gripping speed, the gripping speed is
                             // not reached either: it accelerates over the whole distance, with no
                             // deceleration phase, and the peak is √(2a·d).
-                            if (TimeBuf1 > grippingSpeed)
+                            if (PeakSpeed > grippingSpeed)
                             {
-                                Distance2 = (TimeBuf1 * TimeBuf1 - grippingSpeed * grippingSpeed) / (2 * Acceleration);
-                                DecelerationTime = (TimeBuf1 - grippingSpeed) / Acceleration * 1000;
+                                Distance2 = (PeakSpeed * PeakSpeed - grippingSpeed * grippingSpeed) / (2 * Acceleration);
+                                DecelerationTime = (PeakSpeed - grippingSpeed) / Acceleration * 1000;
                             }
                             else
                             {
                                 Distance1 = DistanceBuf;
-                                TimeBuf1 = (float)System.Math.Sqrt(Distance1 * 2 * Acceleration);
-                                AccelerationTime = 2 * Distance1 / TimeBuf1 * 1000;
+                                PeakSpeed = (float)System.Math.Sqrt(Distance1 * 2 * Acceleration);
+                                AccelerationTime = 2 * Distance1 / PeakSpeed * 1000;
                                 Distance2 = 0;
                                 DecelerationTime = 0;
                             }
@@ -279,28 +275,25 @@ namespace TordaTo
                         DecelerationTime = 0;
                         if (Distance1 + Distance2 < DistanceBuf)
                         {
-                            TimeBuf1 = movingSpeed;
+                            PeakSpeed = movingSpeed;
                             Distance3 = DistanceBuf - (Distance1 + Distance2);
-                            ConstantTime = Distance3 / TimeBuf1 * 1000;
+                            ConstantTime = Distance3 / PeakSpeed * 1000;
                         }
                         else
                         {
                             Distance3 = 0;
                             ConstantTime = 0;
                             Distance1 = DistanceBuf;
-                            TimeBuf1 = (float)System.Math.Sqrt(Distance1 * 2 * Acceleration);
-                            AccelerationTime = 2 * Distance1 / TimeBuf1 * 1000;
+                            PeakSpeed = (float)System.Math.Sqrt(Distance1 * 2 * Acceleration);
+                            AccelerationTime = 2 * Distance1 / PeakSpeed * 1000;
                         }
                     }
                 }
                 // The total includes the grip phase, unlike the other hand modes.
                 TotalTime = AccelerationTime + DecelerationTime + ConstantTime + GripTime;
             } //endof if シリンダとして使える状態なら（加速率を入力できているなら）
-            // TimeBuf1 is the peak speed actually reached. It stays 0 when there is no move before
-            // the grip.
-            TactTimeResults results = new TactTimeResults(AccelerationTime, DecelerationTime, ConstantTime, TotalTime, Distance1, Distance2, Distance3, TimeBuf1, Acceleration, GripTime);
-
-            return results;
+            // PeakSpeed stays 0 when there is no move before the grip.
+            return new TactTimeResults(AccelerationTime, DecelerationTime, ConstantTime, TotalTime, Distance1, Distance2, Distance3, PeakSpeed, Acceleration, GripTime);
         }
 
         /// <summary>
@@ -367,9 +360,9 @@ namespace TordaTo
                     // j2 is used directly as the acceleration in rad/s², scaled by the ratio.
                     float j2 = 1 / (k1 * inertia + a1); //出力軸換算の慣性モーメント
                     acceleration = j2 * accelerationRatio / 100;
-                    speed = j2 / (2 * 3.1415927f) * (float)System.Math.Sqrt(2 * System.Math.PI * 45 * 2 / (c1 + 1) / 360 / j2) * speedRatio / 100;
+                    speed = j2 / (2 * (float)System.Math.PI) * (float)System.Math.Sqrt(2 * System.Math.PI * 45 * 2 / (c1 + 1) / 360 / j2) * speedRatio / 100;
                     // Acceleration time in ms: speed in rps × 2π gives rad/s, divided by rad/s².
-                    time = speed * 2 * 3.1415927f / acceleration * 1000;
+                    time = speed * 2 * (float)System.Math.PI / acceleration * 1000;
                     break;
                 case 61:
                     inertia = inertia * 1000;
@@ -418,9 +411,7 @@ namespace TordaTo
                 speed = 1000 * AccelerationDistance / 180 / time;
             }
             // time is the acceleration time here.
-            TactTimeResults results = new TactTimeResults(time, DecelerationTime, ConstantTime, TotalTime, AccelerationDistance, DecelerationDistance, ConstantDistance, speed, acceleration);
-
-            return results;
+            return new TactTimeResults(time, DecelerationTime, ConstantTime, TotalTime, AccelerationDistance, DecelerationDistance, ConstantDistance, speed, acceleration);
         }
 
         public static string GetPeriodOfAcceleration(float result)

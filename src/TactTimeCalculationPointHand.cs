@@ -105,9 +105,9 @@ namespace TordaTo
 
                 // The actuator number comes from the parent control and selects the values used by
                 // the calculation.
-                int index = TactTimeCalculationControlTool.GetActuatorNumber(Parent);
+                int actuatorNumber = TactTimeCalculationControlTool.GetActuatorNumber(Parent);
                 // 計算
-                TactTimeResults results = TactTimeCalculationControlTool.HandAImodeCalculation(Distance, Speed, Acceleration, index);
+                TactTimeResults results = TactTimeCalculationControlTool.HandAImodeCalculation(Distance, Speed, Acceleration, actuatorNumber);
                 // These fields cache the last result from either mode for the breakdown button.
                 // They change only when a calculation succeeds.
                 AccelerationTime = results.AccelerationTime;
@@ -164,9 +164,9 @@ namespace TordaTo
                     return;
                 }
 
-                int index = TactTimeCalculationControlTool.GetActuatorNumber(Parent);
+                int actuatorNumber = TactTimeCalculationControlTool.GetActuatorNumber(Parent);
                 // 計算
-                TactTimeResults results = TactTimeCalculationControlTool.HandUmodeCalculation(Distance, GDistance, Speed, GSpeed, Acceleration, index);
+                TactTimeResults results = TactTimeCalculationControlTool.HandUmodeCalculation(Distance, GDistance, Speed, GSpeed, Acceleration, actuatorNumber);
                 AccelerationTime = results.AccelerationTime;
                 DecelerationTime = results.DecelerationTime;
                 ConstantTime = results.ConstantTime;
@@ -200,8 +200,8 @@ namespace TordaTo
             // Only text boxes are wired to this handler, so the cast holds. Setting Cancel to true
             // keeps focus in the box.
             TextBox textBox = (TextBox)sender;
-            int index = TactTimeCalculationControlTool.GetActuatorNumber(Parent);
-            e.Cancel = TactTimeCalculationControlTool.TextBoxValidating(textBox, index);
+            int actuatorNumber = TactTimeCalculationControlTool.GetActuatorNumber(Parent);
+            e.Cancel = TactTimeCalculationControlTool.TextBoxValidating(textBox, actuatorNumber);
         }
 
         // 結果表示ボタン
@@ -210,7 +210,7 @@ namespace TordaTo
             // The actuator number is read when the breakdown is shown, not when it was calculated.
             // If the parent's actuator changes in between, the stored values are formatted with
             // the new one.
-            int index = TactTimeCalculationControlTool.GetActuatorNumber(Parent);
+            int actuatorNumber = TactTimeCalculationControlTool.GetActuatorNumber(Parent);
 
             string Result =
                  TactTimeCalculationControlTool.GetPeriodOfAcceleration(AccelerationTime)
@@ -231,14 +231,14 @@ namespace TordaTo
             // are formatted with it.
             Result +=
                  TactTimeCalculationControlTool.GetTotalTimeInMotion(TotalTime) + "\n\n" +
-                TactTimeCalculationControlTool.GetAccelerationDistance(AccelerationDistance, index)
+                TactTimeCalculationControlTool.GetAccelerationDistance(AccelerationDistance, actuatorNumber)
             + "\n" +
-                 TactTimeCalculationControlTool.GetConstantVelocityDistance(ConstantDistance, index)
+                 TactTimeCalculationControlTool.GetConstantVelocityDistance(ConstantDistance, actuatorNumber)
             + "\n" +
-                 TactTimeCalculationControlTool.GetDecelerationDistance(DecelerationDistance, index) + "\n\n" +
-                 TactTimeCalculationControlTool.GetMaximumSpeed(MaxSpeed, index)
+                 TactTimeCalculationControlTool.GetDecelerationDistance(DecelerationDistance, actuatorNumber) + "\n\n" +
+                 TactTimeCalculationControlTool.GetMaximumSpeed(MaxSpeed, actuatorNumber)
             + "\n" +
-                 TactTimeCalculationControlTool.GetMaximumAcceleration(MaxAcceleration, index);
+                 TactTimeCalculationControlTool.GetMaximumAcceleration(MaxAcceleration, actuatorNumber);
             MessageBox.Show(Result, Properties.Resources.calculation_result);
         }
     }

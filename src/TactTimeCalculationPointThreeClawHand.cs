@@ -1987,7 +1987,7 @@ namespace TordaTo
 						// Subtracting the two cells gives the corrected travel, and Math.Abs makes
 						// the direction irrelevant. Cells hold hundredths, so dividing by 100
 						// gives two decimals. For example, cells 1234 and 567 give 6.67.
-						distance = Math.Abs(MotorCorrectionTable[start, index] - MotorCorrectionTable[end, index]) / (float)100;    // 2桁目の少数第二位まで
+						distance = Math.Abs(MotorCorrectionTable[start, index] - MotorCorrectionTable[end, index]) / 100f;    // 2桁目の少数第二位まで
 						return true;
 					}
 				}
@@ -2007,7 +2007,7 @@ namespace TordaTo
 					if ((0 <= start && start < actuator_number_index[index]) &&
 						(0 <= end && end < actuator_number_index[index]))
 					{
-						distance = Math.Abs(MotorCorrectionTable[start, index] - MotorCorrectionTable[end, index]) / (float)100;    // 2桁目の少数第二位まで
+						distance = Math.Abs(MotorCorrectionTable[start, index] - MotorCorrectionTable[end, index]) / 100f;    // 2桁目の少数第二位まで
 						return true;
 					}
 				}
