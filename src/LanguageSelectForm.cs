@@ -56,7 +56,7 @@ namespace TordaTo
             }
         }
 
-        private void LanguagePortSelectOKButton_Click(object sender, EventArgs e)
+        private void LanguageSelectOKButton_Click(object sender, EventArgs e)
         {
             // Disabled so a second click or Enter cannot open another port form.
             LanguageSelectOKButton.Enabled = false;
@@ -64,8 +64,8 @@ namespace TordaTo
             // Must come before the next form is created, since its resources load in the current
             // UI culture.
             Thread.CurrentThread.CurrentUICulture = LanguageCulture;
-            var main_form = new SerialPortSelectForm();
-            main_form.Show();
+            var serial_port_select_form = new SerialPortSelectForm();
+            serial_port_select_form.Show();
             this.Hide();
         }
 
@@ -144,7 +144,7 @@ namespace TordaTo
             LanguageSelectOKButton.Tag = "button";
             LanguageSelectOKButton.Text = "OK";
             LanguageSelectOKButton.UseVisualStyleBackColor = true;
-            LanguageSelectOKButton.Click += LanguagePortSelectOKButton_Click;
+            LanguageSelectOKButton.Click += LanguageSelectOKButton_Click;
             SettingPanel.Controls.Add(label2);
             SettingPanel.Location = new System.Drawing.Point(12, 12);
             SettingPanel.Name = "SettingPanel";

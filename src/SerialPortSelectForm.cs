@@ -92,19 +92,18 @@ namespace TordaTo
             // その他の情報を格納
             foreach (ManagementObject c in instances)
             {
-                String Name = (String)c.GetPropertyValue("Caption");
-                String Caption = (String)c.GetPropertyValue("Name");
-                if (Name != null)
+                String deviceCaption = (String)c.GetPropertyValue("Caption");
+                if (deviceCaption != null)
                 {
                     // Takes the text between "(" and ")", so "USB Serial Port (COM3)" gives
                     // "COM3".
-                    int b = Name.IndexOf("(COM");
+                    int b = deviceCaption.IndexOf("(COM");
                     if (b >= 0)
                     {
-                        int d = Name.IndexOf(")", b);
+                        int d = deviceCaption.IndexOf(")", b);
                         if (d >= 0)
                         {
-                            String str = Name.Substring(b + 1, d - b - 1);
+                            String str = deviceCaption.Substring(b + 1, d - b - 1);
                             int a = Array.IndexOf(ports, str);
                             if (a >= 0)
                             {
@@ -119,7 +118,7 @@ namespace TordaTo
                                     // ポートがオープンできるかチェック
                                     if (PortOpenCheck(ports[a]))
                                     {
-                                        caption = new SerialPortCollection(ports[a], ports[a] + ":" + Name);
+                                        caption = new SerialPortCollection(ports[a], ports[a] + ":" + deviceCaption);
                                         serialCaption.Add(caption);
                                     }
                                 }
@@ -160,12 +159,12 @@ namespace TordaTo
             try
             {
                 // インスタンス作成
-                using (SerialPort SerialPort = new SerialPort(PortName))
+                using (SerialPort serialPort = new SerialPort(PortName))
                 {
                     // オープン
-                    SerialPort.Open();
+                    serialPort.Open();
                     // クローズ
-                    SerialPort.Close();
+                    serialPort.Close();
                 }
                 return true;
             }

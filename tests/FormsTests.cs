@@ -27,7 +27,7 @@ namespace TordaTo.Tests
             var language = new LanguageSelectForm();
             language.Show();
             Get<ComboBox>(language, "LanguageSelectComboBox").SelectedIndex = 1;
-            Call(language, "LanguagePortSelectOKButton_Click", null, EventArgs.Empty);
+            Call(language, "LanguageSelectOKButton_Click", null, EventArgs.Empty);
             Assert.Equal("ja", Thread.CurrentThread.CurrentUICulture.Name);
 
             // Without a controller only "not connected" is offered, and OK asks for the model.

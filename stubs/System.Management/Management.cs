@@ -1,7 +1,7 @@
 // Stand-in for the WMI part of System.Management, which Mono does not implement. It answers
 // from this machine's own serial ports (SerialPort.GetPortNames): Win32_SerialPort gives
-// DeviceID and Caption, Win32_PnPEntity gives Caption and Name, each the port's name. Other
-// classes have no instances. Only the members the program calls are here; Dispose has no
+// DeviceID and Caption, Win32_PnPEntity gives Caption, each the port's name. Other classes
+// have no instances. Only the members the program calls are here; Dispose has no
 // handle to release.
 using System.Collections.Generic;
 using System.IO.Ports;
@@ -24,16 +24,10 @@ namespace System.Management
             {
                 foreach (string port in SerialPort.GetPortNames())
                 {
-                    var properties = new Dictionary<string, object>();
+                    var properties = new Dictionary<string, object> { ["Caption"] = port };
                     if (className == "Win32_SerialPort")
                     {
                         properties["DeviceID"] = port;
-                        properties["Caption"] = port;
-                    }
-                    else
-                    {
-                        properties["Caption"] = port;
-                        properties["Name"] = port;
                     }
                     instances.Add(new ManagementObject(properties));
                 }
