@@ -331,11 +331,11 @@ namespace TordaTo
 
                         // マージンを考慮して印刷する
                         x = e.MarginBounds.Left;
-                        int i1 = 0;
+                        int zoneLine = 0;
                         // Zones are limited to 4 rows.
-                        while (e.MarginBounds.Bottom > y + font.Height && i1 < 4)
+                        while (e.MarginBounds.Bottom > y + font.Height && zoneLine < 4)
                         {
-                            ZoneData zone = new ZoneData(ListZoneData(i1));
+                            ZoneData zone = new ZoneData(ListZoneData(zoneLine));
                             for (int i = 0; i < ZoneDataGridView.ColumnCount; i++)
                             {
                                 switch (i)
@@ -360,7 +360,7 @@ namespace TordaTo
 
                             // 最後の要素に達したら行の改行
                             x = e.MarginBounds.Left;
-                            i1++;
+                            zoneLine++;
                         }
                         break;
                 }
@@ -485,7 +485,7 @@ namespace TordaTo
                         }
                         else
                         {
-                            if (await CommandQueueAdd("\u001A", true))
+                            if (await CommandQueueAdd(CommandDefine.CTRL_Z, true))
                             {
                                 TrueMessageBox();
                             }
@@ -737,7 +737,7 @@ namespace TordaTo
                         }
                         else
                         {
-                            if (await CommandQueueAdd("\u001A", true))
+                            if (await CommandQueueAdd(CommandDefine.CTRL_Z, true))
                             {
                                 TrueMessageBox();
                             }
@@ -965,14 +965,12 @@ namespace TordaTo
         // パラメータデータを見せる処理
         private void ParameterDataShowDataGridView(List<string> receiveParameterList)
         {
-            int ii = 0;
+            int startRow = 0;
 
             for (int i = 0; receiveParameterList.Count > i; i++)
             {
-                List<string> receiveParameter = new List<string>();
-
                 // Splitは'='の文字で区切る
-                receiveParameter = receiveParameterList[i].Split('=').ToList();
+                List<string> receiveParameter = receiveParameterList[i].Split('=').ToList();
 
                 // Splitで文字を区切ったときにデータがなければ後処理しない(下の処理でIndexOutOfだから)
                 if (receiveParameter.Count < 2)
@@ -982,25 +980,25 @@ namespace TordaTo
                 }
 
                 // パラメータグリッドが終わりなら後処理しない
-                if (!(ii < ParameterDataGridView.Rows.Count))
+                if (!(startRow < ParameterDataGridView.Rows.Count))
                     return;
 
                 // PRMの文字を削除してパラメータ情報を取得する " [^0-9]　...　数字以外の文字を削除する"
-                int comprParameter = int.Parse(Regex.Replace(receiveParameter[0], "[^0-9]", ""));
+                int parameterNumber = int.Parse(Regex.Replace(receiveParameter[0], "[^0-9]", ""));
 
                 // パラメータグリッドが終わるまで弾く
-                for (int P = ii; P < ParameterDataGridView.Rows.Count; P++)
+                for (int row = startRow; row < ParameterDataGridView.Rows.Count; row++)
                 {
                     // 同じパラメータだったらデータグリッド下記の処理をする
-                    if (comprParameter == int.Parse(ParameterDataGridView.Rows[P].Cells["ParameterNumber"].Value.ToString()))
+                    if (parameterNumber == int.Parse(ParameterDataGridView.Rows[row].Cells["ParameterNumber"].Value.ToString()))
                     {
-                        ParameterDataGridView.Rows[P].Cells["Value"].Value = receiveParameter[1];
+                        ParameterDataGridView.Rows[row].Cells["Value"].Value = receiveParameter[1];
 
                         // 描写リストにある色を初期化
-                        CellStyleDefaultDataGridView(P, ParameterDataGridView);
+                        CellStyleDefaultDataGridView(row, ParameterDataGridView);
 
                         // 今処理したIndexをとっておいて、都合が悪い時は飛ばすようにする
-                        ii = P;
+                        startRow = row;
                         break;
                     }
                 }
@@ -1052,7 +1050,7 @@ namespace TordaTo
                     }
                     else
                     {
-                        if (await CommandQueueAdd("\u001A"))
+                        if (await CommandQueueAdd(CommandDefine.CTRL_Z))
                         {
                             TrueMessageBox();
                         }

@@ -18,7 +18,7 @@ namespace TordaTo
 
             while (non_timeout_command_sending)
             {
-                if (SendCommand == "\u0003")
+                if (SendCommand == CommandDefine.CTRL_C)
                 {
                     Console.WriteLine("ストップコマンドが送信されました");
                     return false;
@@ -53,7 +53,7 @@ namespace TordaTo
 
             while (true)
             {
-                if (SendCommand == "\u0003")
+                if (SendCommand == CommandDefine.CTRL_C)
                 {
                     Console.WriteLine("ストップコマンドが送信されました");
                     return true;
@@ -84,7 +84,7 @@ namespace TordaTo
             stopwatch.Start();
             while (stopwatch.ElapsedMilliseconds < time)
             {
-                if (SendCommand == "\u0003")
+                if (SendCommand == CommandDefine.CTRL_C)
                 {
                     Console.WriteLine("ストップコマンドが送信されました");
                     return true;
@@ -112,7 +112,7 @@ namespace TordaTo
             non_timeout_command_sending = true;
             while (non_timeout_command_sending)
             {
-                if (SendCommand == "\u0003")
+                if (SendCommand == CommandDefine.CTRL_C)
                 {
                     Console.WriteLine("ストップコマンドが送信されました");
                     return true;
@@ -174,7 +174,7 @@ namespace TordaTo
                 // ReadLine waits for a full line, so a partial line left in the port buffer holds
                 // this handler until the line completes or the read times out; on a timeout the
                 // partial line stays in the port for the next event.
-                for (int Count = 0; MainSerialPort.BytesToRead > 0; Count++)
+                while (MainSerialPort.BytesToRead > 0)
                 {
                     string line = MainSerialPort.ReadLine();
                     // The view timer prints and clears the buffer on the UI thread.
@@ -370,7 +370,7 @@ namespace TordaTo
             FreeCommandPageSelectTextBoxIsFreeTransmission = true;
             // Keeps the caret at the end so typed text always appends.
             FreeCommandTextBox.Select(FreeCommandTextBox.Text.Length, 0);
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == '\r')
             {
                 // The line sent is the text collected from key presses in FreeCommandPageCommand,
                 // not the text box contents.
@@ -396,11 +396,11 @@ namespace TordaTo
             if (e.KeyData == (Keys.Control | Keys.Z))
             {
                 // Ctrl+Z and Ctrl+C are written at once as single control characters.
-                FreeCommandSendWait("\u001A");
+                FreeCommandSendWait(CommandDefine.CTRL_Z);
             }
             else if (e.KeyData == (Keys.Control | Keys.C))
             {
-                FreeCommandSendWait("\u0003");
+                FreeCommandSendWait(CommandDefine.CTRL_C);
             }
         }
 

@@ -449,7 +449,7 @@ namespace TordaTo
                             CellStyleDefaultDataGridView(number, this.PointDataGridView);
 
                             // 指定動作OK
-                            if (await CommandQueueAdd("\u001A", true, TimeoutShortTime, true))
+                            if (await CommandQueueAdd(CommandDefine.CTRL_Z, true, TimeoutShortTime, true))
                             {
                                 // MessageBox成功表示
                                 this.TrueMessageBox();
@@ -500,7 +500,7 @@ namespace TordaTo
                             CellStyleDefaultDataGridView(number, this.ZoneDataGridView);
 
                             // 指定動作OK
-                            if (await CommandQueueAdd("\u001A", true, TimeoutShortTime, true))
+                            if (await CommandQueueAdd(CommandDefine.CTRL_Z, true, TimeoutShortTime, true))
                             {
                                 // MessageBox成功表示
                                 this.TrueMessageBox();
@@ -530,10 +530,10 @@ namespace TordaTo
             async Task Action()
             {
                 // 受け取った番号の値を取得
-                int row = this.GetParameterDataGridViewValue(number);
+                int value = this.GetParameterDataGridViewValue(number);
 
                 // 番号の送信データを作成
-                string sendCommand = "PRM" + number.ToString() + "=" + row.ToString();
+                string sendCommand = "PRM" + number.ToString() + "=" + value.ToString();
 
                 // 指定動作データ
                 if (await CommandQueueAdd("@WRITE PRM", true, TimeoutShortTime, true))
@@ -560,7 +560,7 @@ namespace TordaTo
                         }
 
                         // 指定動作OK
-                        if (await CommandQueueAdd("\u001A", true, TimeoutShortTime, true))
+                        if (await CommandQueueAdd(CommandDefine.CTRL_Z, true, TimeoutShortTime, true))
                         {
                             // MessageBox成功表示
                             this.TrueMessageBox();
@@ -772,20 +772,20 @@ namespace TordaTo
                 int row = 0;
                 // The reply lists only the points that are set, in ascending order. The gap before
                 // each received point is checked against a default PointData(row).
-                for (int hitByte = 0; this.ReceiveCommand.Count > hitByte; hitByte++)
+                for (int line = 0; this.ReceiveCommand.Count > line; line++)
                 {
                     // ポイント-1で定義
                     var dataPointData = new PointData(-1);
 
                     // OK応答以外は受信したポイントデータ
-                    if (!CommandDefine.CheckOKResponse(this.ReceiveCommand[hitByte]))
+                    if (!CommandDefine.CheckOKResponse(this.ReceiveCommand[line]))
                     {
                         // ArgumentOutOfRangeException from parsing a reply line or from the list
                         // access is reported as NG for the current row.
                         try
                         {
                             // 受信データ
-                            var receivePointData = new PointData(this.ReceiveCommand[hitByte]);
+                            var receivePointData = new PointData(this.ReceiveCommand[line]);
 
                             // ポイント順に行い取得データが無かったら
                             while (row < receivePointData.PointNumber)
@@ -879,19 +879,19 @@ namespace TordaTo
                 // receiveCommand.Count回分照合（受信行数のコマンド）
                 int row = 0;
                 // Same gap rule as MatchPoint, applied to zones, with 4 zones in all.
-                for (int hitByte = 0; this.ReceiveCommand.Count > hitByte; hitByte++)
+                for (int line = 0; this.ReceiveCommand.Count > line; line++)
                 {
                     // ゾーン-1で定義
                     var dataZoneData = new ZoneData(-1);
 
                     // OK応答以外は受信したゾーンデータ
-                    if (!CommandDefine.CheckOKResponse(this.ReceiveCommand[hitByte]))
+                    if (!CommandDefine.CheckOKResponse(this.ReceiveCommand[line]))
                     {
                         // An unexpected reply line is reported as NG for the current row.
                         try
                         {
                             // 受信データ
-                            var receiveZoneData = new ZoneData(this.ReceiveCommand[hitByte]);
+                            var receiveZoneData = new ZoneData(this.ReceiveCommand[line]);
 
                             // ゾーン順に行い取得データが無かったら
                             while (row < receiveZoneData.ZoneNumber)
@@ -983,15 +983,14 @@ namespace TordaTo
             {
                 // receiveCommand.Count回分照合（受信行数のコマンド）
                 int row = 0;
-                // The line index hitByte is taken as the parameter number, so the reply must list
+                // The line index is taken as the parameter number, so the reply must list
                 // PRM0, PRM1 and so on in order with no gaps.
-                for (int hitByte = 0; this.ReceiveCommand.Count > hitByte; hitByte++)
+                for (int line = 0; this.ReceiveCommand.Count > line; line++)
                 {
                     // 受信内容を=で分割
-                    List<string> separatedData = new List<string>();
                     // For a line such as "PRM3=100", separatedData[1] is "100", and that string is
                     // compared as text.
-                    separatedData = this.ReceiveCommand[hitByte].Split('=').ToList();
+                    List<string> separatedData = this.ReceiveCommand[line].Split('=').ToList();
 
                     // データが無い場合はここで終了
                     if (separatedData.Count < 2)
@@ -1008,7 +1007,7 @@ namespace TordaTo
                     }
 
                     // 受信番号がグリッドビューの番号と同じなら照合
-                    if (hitByte == int.Parse(this.ParameterDataGridView.Rows[row].Cells[nameof(this.ParameterNumber)].Value.ToString()))
+                    if (line == int.Parse(this.ParameterDataGridView.Rows[row].Cells[nameof(this.ParameterNumber)].Value.ToString()))
                     {
                         // 受信側と送信側を比較
                         if (this.ParameterDataGridView.Rows[row].Cells[nameof(this.Value)].Value.ToString() == separatedData[1])
@@ -1019,7 +1018,7 @@ namespace TordaTo
                         else
                         {
                             // 一致していなかったら表示して終了
-                            this.MessageBoxResponse(Resources.match_is_ng + "\r\nPRM No." + hitByte + Resources.is_incorrect, Resources.match);
+                            this.MessageBoxResponse(Resources.match_is_ng + "\r\nPRM No." + line + Resources.is_incorrect, Resources.match);
                             // Parameter lines whose number has no grid row are skipped without
                             // comparison.
                             return false;
@@ -1257,7 +1256,7 @@ namespace TordaTo
 
                 // ＠Ｘ＋の途中を飛ばして矢印の送信をしないようにしている
                 // ＯＫが帰って来るまで遅延適正
-                if (await Task.Run(() => CommandQueueAdd("\x0003", true, TimeoutAlwaysSerialWaitTime, false, false)))
+                if (await Task.Run(() => CommandQueueAdd(CommandDefine.CTRL_C, true, TimeoutAlwaysSerialWaitTime, false, false)))
                 {
                     // 止まるまで時間かかるかもしれない
                     await Task.Run(
@@ -1380,7 +1379,7 @@ namespace TordaTo
 
                 // ＠Ｘ－の途中を飛ばして矢印の送信をしないようにしている
                 // ＯＫが帰って来るまで遅延適正
-                if (await Task.Run(() => CommandQueueAdd("\x0003", true, TimeoutAlwaysSerialWaitTime, false, false)))
+                if (await Task.Run(() => CommandQueueAdd(CommandDefine.CTRL_C, true, TimeoutAlwaysSerialWaitTime, false, false)))
                 {
                     // 止まるまで時間かかるかもしれない
                     await Task.Run(

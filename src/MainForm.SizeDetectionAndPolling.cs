@@ -105,7 +105,7 @@ namespace TordaTo
                     else
                     {
                         //データ送信処理を行います
-                        if (await CommandQueueAdd("\x001A", true, TimeoutShortTime, true, true))
+                        if (await CommandQueueAdd(CommandDefine.CTRL_Z, true, TimeoutShortTime, true, true))
                         {
                             //仮原点シフト量をグリッドに反映させます
                             ParameterDataGridView.Rows[GetParameterLine(35)].Cells["Value"].Value = shiftPosition;
@@ -227,7 +227,7 @@ namespace TordaTo
                     if (await CommandSendReceiveCommandNone("PRM33=" + Convert.ToInt32(enable).ToString()) == false)
                     {
                         //データ送信処理を行います
-                        if (await CommandQueueAdd("\x001A", true, TimeoutShortTime, true, true))
+                        if (await CommandQueueAdd(CommandDefine.CTRL_Z, true, TimeoutShortTime, true, true))
                         {
                             TrueMessageBox();
                         }
@@ -392,7 +392,7 @@ namespace TordaTo
                         if (await CommandSendReceiveCommandNone("PRM32=" + minimumPosition) == false)
                         {
                             //データ送信処理を行います
-                            if (await CommandQueueAdd("\x001A", true, TimeoutShortTime, true, true))
+                            if (await CommandQueueAdd(CommandDefine.CTRL_Z, true, TimeoutShortTime, true, true))
                             {
                                 // The grid is updated only after the 0x1A terminator is
                                 // acknowledged, so it matches what the controller accepted.

@@ -272,7 +272,7 @@ namespace TordaTo
                 DataGridViewTextBoxEditingControl tb = (DataGridViewTextBoxEditingControl)e.Control;
                 // The cell's text when editing starts is kept so that CellEndEdit on the last row
                 // can write back the value left by validation.
-                DataGridViewEndLineText = tb.Text.ToString();
+                DataGridViewEndLineText = tb.Text;
 
                 //イベントハンドラを削除
                 tb.KeyPress -= new KeyPressEventHandler(DataGridView_KeyPress);
@@ -679,9 +679,9 @@ namespace TordaTo
 
                 // The parameter number must parse, otherwise FormatException cancels the edit.
                 int parameterNumber = int.Parse(dgv.Rows[e.RowIndex].Cells["ParameterNumber"].Value.ToString());
-                var maxMinValueformation = new ParameterData(parameterNumber, ActuatorNumber, ActuatorType);
-                var maxValue = maxMinValueformation.MaxValue;
-                var minValue = maxMinValueformation.MinValue;
+                var parameterData = new ParameterData(parameterNumber, ActuatorNumber, ActuatorType);
+                var maxValue = parameterData.MaxValue;
+                var minValue = parameterData.MinValue;
 
                 // The bounds are min ≤ x < max + 1, so the maximum itself and fractions below max
                 // + 1 are accepted and then cut to int.
@@ -733,7 +733,7 @@ namespace TordaTo
             if (e.RowIndex == dgv.RowCount - 1 && !Cell.ReadOnly)//空白行を消すとき
             {
                 //テキストボックスだけを対象とする
-                if ((Cell as DataGridViewTextBoxCell) != null)
+                if (Cell is DataGridViewTextBoxCell)
                 {
                     if (dgv.Columns[e.ColumnIndex].Name != "Comment")
                     {
@@ -1032,8 +1032,7 @@ namespace TordaTo
                         // order. Only the lines the file has are read (64, or 76 for CC-Link).
                         for (int i = 0; i < parameterValueList.Count; i++)
                         {
-                            List<string> para = new List<string>();
-                            para = parameterValueList[i].CommaSeparated();
+                            List<string> para = parameterValueList[i].CommaSeparated();
                             if (k < ParameterDataGridView.RowCount)
                             {
                                 if (i == int.Parse(ParameterDataGridView.Rows[k].Cells["ParameterNumber"].Value.ToString()))
