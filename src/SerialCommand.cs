@@ -13,7 +13,7 @@ namespace TordaTo
         {
             Command = command;
             TimeoutEnable = timeout_enable;
-            if((TimeoutEnable)){
+            if (TimeoutEnable){
                 TimeoutTime = timeout_time;
             }
             else
